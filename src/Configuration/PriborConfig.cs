@@ -1,0 +1,9 @@
+namespace Konfigurator.Configuration
+{
+	public class PriborConfig
+	{
+		public PriborConfig() {
+
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+
+namespace Konfigurator
+{
+    public enum LabelType
+    {
+        Normal,
+        SmallTab,
+        Tab,
+        NoLabel,
+        Center,
+        NoLocation,
+        ControlToLabel
+    }
+}

@@ -1,0 +1,9 @@
+namespace Konfigurator.MyData
+{
+    public class SDFdata
+    {
+        public SDFdata()
+        {
+        }
+    }
+}

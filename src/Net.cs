@@ -1,0 +1,10 @@
+namespace Konfigurator
+{
+    public enum Net
+    {
+        None,
+        RS485,
+        Ethernet,
+        RS485vsEthernet,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Konfigurator
+{
+    ///<summary>Выключен включен</summary>
+    public enum State
+    {
+        OFF,
+        ON,
+        indefined,
+    }
+}

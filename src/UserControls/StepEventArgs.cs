@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+using Konfigurator.ProfessionalKonfigurator;
+using Konfigurator.Controls;
+
+namespace Konfigurator.UserControls
+{
+    public class StepEventArgs : EventArgs
+    {
+        protected CalibrationStep _step;
+
+        public StepEventArgs(CalibrationStep step)
+        {
+            this._step = step;
+        }
+        public CalibrationStep Step
+        {
+            get { return (_step); }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.CompilerServices;
+
+namespace Konfigurator
+{
+    public enum check
+    {
+        OFF,
+        ON,
+        DOT
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.CompilerServices;
+
+namespace Konfigurator
+{
+    public enum strong
+    {
+        OFF,
+        ON
+    }
+}
