@@ -13,6 +13,15 @@ namespace Konfigurator
         Bottom,     // полосатое поле - метка вниз на 2
         BottomBottom, // полосатое поле - метка вниз на 1
         TopBottom,  // полосатое поле - метка вниз на 3 на ComboBox - вниз на 1
-        TopTopBottomBottom  // полосатое поле - метка вниз на 4
+        TopTopBottomBottom, // полосатое поле - метка вниз на 4
+        Right,
+        Left,
+        None,
+        Bottom2,
+        Left1,
+        LeftTop,
+        LeftRight,
+        Top6,
+        Bottom1
     }
 }

@@ -17,6 +17,16 @@ namespace Konfigurator
         TooWide,
         BigNormal,
         BigMiddle,
-        BigWide
+        BigWide,
+        Medium,
+        WideMiddle,
+        MiddleWide,
+        Middle3,
+        DoubleWideTab,
+        Tab,
+        Big,
+        Long,
+        Left,
+        Extra
     }
 }

@@ -10,6 +10,7 @@ namespace Konfigurator
         NoLabel,
         Center,
         NoLocation,
-        ControlToLabel
+        ControlToLabel,
+        Small
     }
 }

@@ -9,6 +9,7 @@ namespace Konfigurator
         IEC101_SHM,
         IEC104,
         ModbusRTU,
-        ModbusTCP
+        ModbusTCP,
+        ProtocolMEK101
     }
 }

@@ -2,12 +2,12 @@ using System.ComponentModel;
 
 namespace Konfigurator.Crypt
 {
-    public enum Access
+    public enum UserLevel
     {
         [Description("Пользователь")]
-        user,
+        User,
 
         [Description("Администратор")]
-        admin,
+        Admin,
     }
 }

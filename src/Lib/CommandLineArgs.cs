@@ -1,4 +1,3 @@
-using AutomationConnection;
 
 namespace Konfigurator.Lib
 {

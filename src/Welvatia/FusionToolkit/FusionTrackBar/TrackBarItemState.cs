@@ -1,0 +1,10 @@
+namespace Welvatia.FusionToolkit.FusionTrackBar
+{
+    public enum TrackBarItemState
+    {
+        Normal,
+        Hot,
+        Active,
+        Disabled
+    }
+}
