@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using MeasurePanel;
-
 namespace Konfigurator.MeasurePanel
 {
     /// <summary>

@@ -148,6 +148,11 @@ namespace Konfigurator.MeasurePanel
         /// </summary>
         public List<RichTextItem> RichTextList { get; set; }
 
+        public PanelConfig()
+        {
+            RichTextList = new List<RichTextItem>();
+        }
+
         public PanelConfig(ttype_pribor value, ushort subID)
         {
             _subID = subID;

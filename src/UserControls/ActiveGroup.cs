@@ -27,7 +27,7 @@ namespace Konfigurator.UserControls
             _ViewCntrl = ViewCntrl;
         }
 
-        public ActiveGroup(string Text, DockStyle Docking, ViewMode ViewCntrl)
+        public ActiveGroup(string Text, DockStyle Docking, ViewMode ViewCntrl = ViewMode.All)
         {
             InitializeComponent();
             this.Dock = Docking;

@@ -12,10 +12,10 @@ namespace Konfigurator.UserControls
         public DynamicControls(ref Dictionary<string, Parameter> parameters, ref List<MeasurePanel.RichPanel> AllRichPanel, ref GroupBox groupBoxRich, ttype_pribor TypePribor, ushort subID)
         {
             InitToolTip();
-            CreateDynamicControls(TypePribor, subID, ref parameters);
-
             this.AllRichPanel = AllRichPanel;
             this.groupBoxRich = groupBoxRich;
+
+            CreateDynamicControls(TypePribor, subID, ref parameters);
         }
 
         #region Создание тултипа

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Konfigurator.ProfessionalKonfigurator;
-using Konfigurator.Controls;
-
 namespace Konfigurator.UserControls
 {
     public class StepEventArgs : EventArgs

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Konfigurator.MeasurePanel;
-using DataGridViewSpace;
 
 namespace Konfigurator.UserControls.Collection
 {
@@ -46,7 +45,7 @@ namespace Konfigurator.UserControls.Collection
         }
 
 
-        public void AddGroup(String KeyControl, ActiveGroup aControl, ushort subIDmin, ushort subIDmax)
+        public void AddGroup(String KeyControl, ActiveGroup aControl, ushort subIDmin, ushort subIDmax = 0xFFFF)
         {
             if ((_subID >= subIDmin) && (_subID <= subIDmax))
             {
@@ -64,7 +63,7 @@ namespace Konfigurator.UserControls.Collection
             }
         }
 
-        public void AddControl(String KeyControl, String dataMember, ActiveControl aControl, ushort subIDmin, ushort subIDmax)
+        public void AddControl(String KeyControl, String dataMember, ActiveControl aControl, ushort subIDmin, ushort subIDmax = 0xFFFF)
         {
             if ((_subID >= subIDmin) && (_subID <= subIDmax))
             {
@@ -257,7 +256,7 @@ namespace Konfigurator.UserControls.Collection
                 AddTab(KeyTab, Name, Favicon, tooltip, Sheme, ViewMode_value);
             }
         }
-        public void AddTab(String KeyTab, String Name, IconIndex Favicon, string tooltip, PanelSheme Sheme, ViewMode ViewMode_value)
+        public void AddTab(String KeyTab, String Name, IconIndex Favicon, string tooltip, PanelSheme Sheme, ViewMode ViewMode_value = ViewMode.All)
         {
             OneTab varOneTab = new OneTab();
             varOneTab.VMode = ViewMode_value;

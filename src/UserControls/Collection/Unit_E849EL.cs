@@ -4,9 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 
-using Konfigurator.FormMain;      // типы меню и всякое другое..
-using Konfigurator.ConfiguratorControl;            // класс представляющий активные элементы на форме
-
 namespace Konfigurator.UserControls.Collection
 {
     class Unit_E849EL : CollectionUnit

@@ -92,26 +92,26 @@ namespace Konfigurator.UserControls.Collection
                             new ItemList("4х проводная", 1)
                         }, ViewMode.All));
 
-                        AddControl("DI_Count", "OneUInt01", new aComboList("DI_Count", new SplitControlList("DO_Count", Konfigurator.UserControls.Operation.Write, "AO_Count", Konfigurator.UserControls.Operation.Write, "RS_Count", Konfigurator.UserControls.Operation.Write, "WiFi_Count", Konfigurator.UserControls.Operation.Write), "Дискретных входов:", "количество дискретных входов", LabelType.Normal, true, false, ControlPadding.Normal, InputSize.Small, new List<ItemList> {
+                        AddControl("DI_Count", "OneUInt01", new aComboList("DI_Count", new SplitControlList("DO_Count", Operation.Write, "AO_Count", Operation.Write, "RS_Count", Operation.Write, "WiFi_Count", Operation.Write), "Дискретных входов:", "количество дискретных входов", LabelType.Normal, true, false, ControlPadding.Normal, InputSize.Small, new List<ItemList> {
                             new ItemList("0", 0),
                             new ItemList("8 входов", 8)
                         }, (Serial == 867) ? ViewMode.Extended : ViewMode.All));
 
-                        AddControl("DO_Count", "OneUInt01", new aComboList("DO_Count", new SplitControlList("DI_Count", Konfigurator.UserControls.Operation.Write, "AO_Count", Konfigurator.UserControls.Operation.Write, "RS_Count", Konfigurator.UserControls.Operation.Write, "WiFi_Count", Konfigurator.UserControls.Operation.Write), "Дискретных выходов:", "количество дискретных выходов", LabelType.Normal, true, false, ControlPadding.Normal, InputSize.Small, new List<ItemList> {
+                        AddControl("DO_Count", "OneUInt01", new aComboList("DO_Count", new SplitControlList("DI_Count", Operation.Write, "AO_Count", Operation.Write, "RS_Count", Operation.Write, "WiFi_Count", Operation.Write), "Дискретных выходов:", "количество дискретных выходов", LabelType.Normal, true, false, ControlPadding.Normal, InputSize.Small, new List<ItemList> {
                             new ItemList("0", 0),
                             new ItemList("1 выход", 1),
                             new ItemList("2 выхода", 2),
                             new ItemList("3 выхода", 3)
                         }, (Serial == 867) ? ViewMode.Extended : ViewMode.All));
 
-                        AddControl("AO_Count", "OneUInt01", new aComboList("AO_Count", new SplitControlList("DI_Count", Konfigurator.UserControls.Operation.Write, "DO_Count", Konfigurator.UserControls.Operation.Write, "RS_Count", Konfigurator.UserControls.Operation.Write, "WiFi_Count", Konfigurator.UserControls.Operation.Write, "ClbOutput1", Konfigurator.UserControls.Operation.AfterRead, "ClbOutput2", Konfigurator.UserControls.Operation.AfterRead, "ClbOutput3", Konfigurator.UserControls.Operation.AfterRead), "Аналоговых выходов:", "количество аналоговых выходов", LabelType.Normal, true, false, ControlPadding.Right, InputSize.Small, new List<ItemList> {
+                        AddControl("AO_Count", "OneUInt01", new aComboList("AO_Count", new SplitControlList("DI_Count", Operation.Write, "DO_Count", Operation.Write, "RS_Count", Operation.Write, "WiFi_Count", Operation.Write, "ClbOutput1", Operation.AfterRead, "ClbOutput2", Operation.AfterRead, "ClbOutput3", Operation.AfterRead), "Аналоговых выходов:", "количество аналоговых выходов", LabelType.Normal, true, false, ControlPadding.Right, InputSize.Small, new List<ItemList> {
                             new ItemList("0", 0),
                             new ItemList("1 выход", 1),
                             new ItemList("2 выхода", 2),
                             new ItemList("3 выхода", 3)
                         }, (Serial == 867) ? ViewMode.Extended : ViewMode.All));
 
-                        AddControl("RS_Count", "OneUInt01", new aComboList("RS_Count", new SplitControlList("DI_Count", Konfigurator.UserControls.Operation.Write, "DO_Count", Konfigurator.UserControls.Operation.Write, "AO_Count", Konfigurator.UserControls.Operation.Write, "WiFi_Count", Konfigurator.UserControls.Operation.Write), "Кол-во RS-485:", "количество портов RS-485", LabelType.Normal, true, false, ControlPadding.Normal, InputSize.Small, new List<ItemList> {
+                        AddControl("RS_Count", "OneUInt01", new aComboList("RS_Count", new SplitControlList("DI_Count", Operation.Write, "DO_Count", Operation.Write, "AO_Count", Operation.Write, "WiFi_Count", Operation.Write), "Кол-во RS-485:", "количество портов RS-485", LabelType.Normal, true, false, ControlPadding.Normal, InputSize.Small, new List<ItemList> {
                             new ItemList("1 RS485", 1), 
                             new ItemList("2 RS485", 2)
                         }, (Serial == 867) ? ViewMode.Extended : ViewMode.All));
@@ -122,7 +122,7 @@ namespace Konfigurator.UserControls.Collection
                             new ItemList("2 Ethernet", 2)
                         }, (Serial == 867) ? ViewMode.Extended : ViewMode.All));
 
-                        AddControl("WiFi_Count", "OneUInt01", new aComboList("WiFi_Count", new SplitControlList("DI_Count", Konfigurator.UserControls.Operation.Write, "DO_Count", Konfigurator.UserControls.Operation.Write, "AO_Count", Konfigurator.UserControls.Operation.Write, "RS_Count", Konfigurator.UserControls.Operation.Write), "Беспроводных портов:", "количество беспроводных портов стандарта IEEE 802.11 n/g/b", LabelType.Normal, true, false, ControlPadding.Normal, InputSize.Small, new List<ItemList> {
+                        AddControl("WiFi_Count", "OneUInt01", new aComboList("WiFi_Count", new SplitControlList("DI_Count", Operation.Write, "DO_Count", Operation.Write, "AO_Count", Operation.Write, "RS_Count", Operation.Write), "Беспроводных портов:", "количество беспроводных портов стандарта IEEE 802.11 n/g/b", LabelType.Normal, true, false, ControlPadding.Normal, InputSize.Small, new List<ItemList> {
                             new ItemList("0", 0),
                             new ItemList("1 Wi-Fi", 1)
                         }, (Serial == 867) ? ViewMode.Extended : ViewMode.All));
@@ -424,9 +424,9 @@ namespace Konfigurator.UserControls.Collection
                         IndexGroup.Add("TabNet_BottomRight", new List<string> { "grDateTime", "grWebPassword" });
                         AddGroup("grDateTime", new ActiveGroup("Установка даты и времени", DockStyle.Bottom, ViewMode.Extended));
                         IndexControl.Add("grDateTime", new List<string> { "DateTimeR", "DateTimeNow", "DateTimeW", "SetTime", "SetDate", "GMT" });
-                        AddControl("DateTimeR", "OneDateTimeYY", new aTextBoxTime("DateTimeR", true, true, false, new SplitControlList("DateTimeW", Konfigurator.UserControls.Operation.CopyAndWriteTimeAdd1Sec, "SetTime", Konfigurator.UserControls.Operation.Write, "SetDate", Konfigurator.UserControls.Operation.Write),
+                        AddControl("DateTimeR", "OneDateTimeYY", new aTextBoxTime("DateTimeR", true, true, false, new SplitControlList("DateTimeW", Operation.CopyAndWriteTimeAdd1Sec, "SetTime", Operation.Write, "SetDate", Operation.Write),
                             "На приборе:", "Текущее время на приборе", LabelType.SmallTab, true, false, ControlPadding.Top, InputSize.Wide, ViewMode.All));
-                        AddControl("DateTimeNow", "OneDateTimeNowYY", new aTextBoxTime("DateTimeR", true, true, true, new SplitControlList("DateTimeW", Konfigurator.UserControls.Operation.CopyAndWriteTimeAdd1Sec, "SetTime", Konfigurator.UserControls.Operation.Write, "SetDate", Konfigurator.UserControls.Operation.Write),
+                        AddControl("DateTimeNow", "OneDateTimeNowYY", new aTextBoxTime("DateTimeR", true, true, true, new SplitControlList("DateTimeW", Operation.CopyAndWriteTimeAdd1Sec, "SetTime", Operation.Write, "SetDate", Operation.Write),
                             "Системное:", "Установка системной даты и времени", LabelType.SmallTab, true, false, ControlPadding.Normal, InputSize.Wide, ViewMode.All));
                         AddControl("DateTimeW", "OneDateTimeYY", new aTextBoxTime("DateTimeW", false, false, false, null, "Дата/время:", "Поле для записи", LabelType.SmallTab, true, false, ControlPadding.Normal, InputSize.Wide, ViewMode.Admin));
                         AddControl("SetTime", "OneUInt01", new aButton("SetTime", "Запись времени:", "Запись времени", LabelType.SmallTab, ControlPadding.Normal, ViewMode.Admin));
@@ -631,9 +631,9 @@ namespace Konfigurator.UserControls.Collection
                         AddGroup("grJET", new ActiveGroup("Работа с журналом", DockStyle.Fill, true, ViewMode.All), 0x0301);
                         IndexControl.Add("grJET", new List<string> { "JET_LOAD", "JET_CLEAR" });
 
-                        AddControl("JET_LOAD", "OneUInt01", new aButton("JET_LOAD", new SplitControlList("Massive_JET", Konfigurator.UserControls.Operation.AfterRead), 
+                        AddControl("JET_LOAD", "OneUInt01", new aButton("JET_LOAD", new SplitControlList("Massive_JET", Operation.AfterRead), 
                             "Прочитать", "Прочитать журнал", LabelType.ControlToLabel, ControlPadding.Normal, ViewMode.All), 0x0301);
-                        AddControl("JET_CLEAR", "OneUInt01", new aButton("JET_CLEAR", new SplitControlList("Massive_JET", Konfigurator.UserControls.Operation.AfterRead), 
+                        AddControl("JET_CLEAR", "OneUInt01", new aButton("JET_CLEAR", new SplitControlList("Massive_JET", Operation.AfterRead), 
                             "Очистить", "Очистить журнал", LabelType.ControlToLabel, ControlPadding.TopTop, ViewMode.All), 0x0301);
 
                         /* -----------------------------------------------------------------------------------------
@@ -949,7 +949,7 @@ namespace Konfigurator.UserControls.Collection
                             AddGroup("grReset", new ActiveGroup("Вернуть заводские настройки"));
                             IndexControl.Add("grReset", new List<string> { "RESET_primechanie", "RESET"});
                             AddControl("RESET_primechanie", "", new aLabel("Внимание!\r\nПосле нажатия кнопки все настройки будут заменены на заводские.", "", LabelType.Center, ControlPadding.TopBottom, ViewMode.All));
-                            AddControl("RESET", "OneUInt01", new aButtonCenter("RESET", new SplitControlList("RESET", Konfigurator.UserControls.Operation.ReadConfig), "Заводские настройки:", "восстановить", LabelType.Normal, ControlPadding.Normal, ViewMode.All));
+                            AddControl("RESET", "OneUInt01", new aButtonCenter("RESET", new SplitControlList("RESET", Operation.ReadConfig), "Заводские настройки:", "восстановить", LabelType.Normal, ControlPadding.Normal, ViewMode.All));
                         }
 
                         IndexGroup.Add("TabCalibration_Bottom", new List<string> { "grCalibrationAnalogOut" });

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Konfigurator.MeasurePanel;
-using Konfigurator.PoleDefination;
 using System.Windows.Forms;
 using System.Drawing;
 using System;

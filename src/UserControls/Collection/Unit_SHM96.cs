@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Communication;
 
 namespace Konfigurator.UserControls.Collection
 {
