@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-
 namespace Konfigurator.MeasurePanel
 {
     /// <summary>
