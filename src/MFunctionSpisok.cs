@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using A_Net;
-using A_Usart;
 
 namespace Konfigurator {
   internal class MFunctionSpisok {

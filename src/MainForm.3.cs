@@ -16,6 +16,7 @@ using Konfigurator.Monitor;
 using Konfigurator.UserControls;
 
 using System.Configuration;
+using MyClass = Konfigurator.Crypt.MyClass;
 
 
 namespace Konfigurator
@@ -54,10 +55,10 @@ namespace Konfigurator
             string tag = (sender as Control).Tag.ToString();
             lock (ReadWriteCommandList)
             {
-                if (sender is ActiveControl)
-                    if ((sender as ActiveControl).SplitControls != null)
+                if (sender is Konfigurator.UserControls.ActiveControl)
+                    if ((sender as Konfigurator.UserControls.ActiveControl).SplitControls != null)
                     {
-                        foreach (var splitControlItem in (sender as ActiveControl).SplitControls)
+                        foreach (var splitControlItem in (sender as Konfigurator.UserControls.ActiveControl).SplitControls)
                         {
                             if (DynamicControls.AllControl.ContainsKey(splitControlItem.ControlName))
                             {
@@ -93,16 +94,16 @@ namespace Konfigurator
                             }
                         }
                     }
-                if (sender is ActiveControl)
-                    if ((sender as ActiveControl).disableWrite == false)
+                if (sender is Konfigurator.UserControls.ActiveControl)
+                    if ((sender as Konfigurator.UserControls.ActiveControl).disableWrite == false)
                     {
                         CheckAndAddWriteCommand(ControlName, tag, Command);
                     }
 
-                if (sender is ActiveControl)
-                    if ((sender as ActiveControl).SplitControls != null)
+                if (sender is Konfigurator.UserControls.ActiveControl)
+                    if ((sender as Konfigurator.UserControls.ActiveControl).SplitControls != null)
                     {
-                        foreach (var splitControlItem in (sender as ActiveControl).SplitControls)
+                        foreach (var splitControlItem in (sender as Konfigurator.UserControls.ActiveControl).SplitControls)
                         {
                             switch (splitControlItem.OperationValue)
                             {
@@ -158,8 +159,8 @@ namespace Konfigurator
                             }
                         }
                     }
-                if (sender is ActiveControl)
-                    if ((sender as ActiveControl).SplitControls != null)
+                if (sender is Konfigurator.UserControls.ActiveControl)
+                    if ((sender as Konfigurator.UserControls.ActiveControl).SplitControls != null)
                     {
                         CheckAndAddWriteCommand(ControlName, tag, command.UpdateForm);
                     }

@@ -13,16 +13,13 @@ using System.Windows.Forms;
 using System.IO.Ports;
 
 
-using Microsoft.Win32;
 using System.Security.Cryptography;
 
 using Konfigurator.Guide;
-using Konfigurator.CustomControl;
 using Konfigurator.Lib;
 using Konfigurator.ComboControls;
 using Konfigurator.Monitor;
 using Welvatia.FusionToolkit.FusionTrackBar;
-using AutomationConnectionClasses.Route;
 using Konfigurator.UserControls;
 using Konfigurator.UserControls.Touch;
 

@@ -12,6 +12,8 @@ namespace Konfigurator
         public string Text;
         public int Progress;
 
+        public static readonly StateProgress Wait = new StateProgress();
+
         public StateProgress()
         {
 

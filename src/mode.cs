@@ -6,6 +6,7 @@ namespace Konfigurator
     {
         Normal = 0,
         Extended = 1,
-        Admin = 2
+        Admin = 2,
+        Fixation
     }
 }

@@ -1,5 +1,3 @@
-using AutomationConnection;
-
 namespace Konfigurator.Lib
 {
     // Класс для обработки входящных параметров

@@ -40,7 +40,7 @@ namespace Konfigurator.Lib
             int len = value.Length;
 
             Byte[] buffer = new Byte[len * 2];
-            for (iter = 0; iter < len || iter < MaxQuantity; iter++)
+            for (iter = 0; iter < len && iter < MaxQuantity; iter++)
             {
                 buffer[iter * 2] = (byte)(value[iter]);
                 buffer[iter * 2 + 1] = (byte)(value[iter] >> 8);
@@ -67,7 +67,7 @@ namespace Konfigurator.Lib
             int len = value.Length;
 
             Byte[] buffer = new Byte[len * 2];
-            for (iter = 0; iter < len || iter < MaxQuantity; iter++)
+            for (iter = 0; iter < len && iter < MaxQuantity; iter++)
             {
                 buffer[iter * 2] = (byte)((UInt16)(value[iter]));
                 buffer[iter * 2 + 1] = (byte)((UInt16)(value[iter]) >> 8);

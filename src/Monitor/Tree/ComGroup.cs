@@ -146,9 +146,11 @@ namespace Konfigurator.Monitor.Tree
 
         public void Dispose()
         {
-            port.Close();
             if (port != null)
+            {
+                port.Close();
                 port.Dispose();
+            }
         }
         
         /// <summary>

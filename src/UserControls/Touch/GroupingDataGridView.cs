@@ -46,7 +46,7 @@ namespace Konfigurator.UserControls.Touch
 
 		private bool IsGroup(int index)
 		{
-			if (index < 0 || index > RowCount)
+			if (index < 0 || index >= RowCount)
 				return false;
 
 			return (Rows[index] is DataGridViewGroupRow);
