@@ -2,7 +2,7 @@
  * Список приборов: картинка, название и описание каждого прибора PriborSpisok.GetListOfPribor(),
  * какие разрешает режим просмотра (Mode): Normal - всегда, Nestandart - в расширенном и полном
  * виде, None - не прибор. Для приборов из PriborSpisok.GetsubIDList() выбирается исполнение.
- * После OK выбор в TypePribor и SubID. Список строится при показе окна.
+ * После OK выбор в TypePribor и SubID. Список строится при каждом показе окна.
  */
 using System;
 using System.Drawing;
@@ -60,8 +60,11 @@ namespace Konfigurator.Guide
             CancelButton = button_Cancel;
         }
 
-        protected override void OnLoad(EventArgs e)
+        protected override void OnVisibleChanged(EventArgs e)
         {
+            base.OnVisibleChanged(e);
+            if (!Visible)
+                return;
             listBox_Pribor.Items.Clear();
             foreach (Pribor pribor in PriborSpisok.GetListOfPribor().Values)
             {
@@ -75,7 +78,7 @@ namespace Konfigurator.Guide
             }
             if (listBox_Pribor.SelectedIndex < 0 && listBox_Pribor.Items.Count > 0)
                 listBox_Pribor.SelectedIndex = 0;
-            base.OnLoad(e);
+            ActiveControl = listBox_Pribor;
         }
 
         private void listBox_Pribor_SelectedIndexChanged(object sender, EventArgs e)
