@@ -1,4 +1,3 @@
-
 namespace Konfigurator.Lib
 {
     // Класс для обработки входящных параметров
