@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
@@ -22,10 +23,32 @@ namespace Konfigurator
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        // События <свойство>Changed: по ним узнают об изменении привязки Mono (INotifyPropertyChanged они не слушают)
+        EventHandler changed;
+        public event EventHandler OneUInt01Changed { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler OneInt01Changed { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler Int01Changed { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler UInt01Changed { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler ValueIntChanged { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler ValueStringChanged { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler PassStringChanged { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler OneFloatString1032Changed { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler OneFloatString3210Changed { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler Float1032Changed { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler ULongInt1032Changed { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler OneIntString01Changed { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler OneUIntString01Changed { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler OneIPChanged { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler OneMACChanged { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler OneDateTimeYYChanged { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler OneDateTimeNowYYChanged { add { changed += value; } remove { changed -= value; } }
+        public event EventHandler BytesChanged { add { changed += value; } remove { changed -= value; } }
+
         // Имена свойств для привязки (dataMember в AddControl)
         static readonly string[] Bindable = { "OneUInt01", "OneInt01", "Int01", "UInt01", "ValueInt", "ValueString", "PassString",
             "OneFloatString1032", "OneFloatString3210", "Float1032", "ULongInt1032", "OneIntString01", "OneUIntString01",
             "OneIP", "OneMAC", "OneDateTimeYY", "OneDateTimeNowYY", "Bytes" };
+        const string FloatFormat = "0.#######";
         const string DateFormat = "dd.MM.yy HH:mm:ss";
         static readonly Encoding cp1251 = Encoding.GetEncoding(1251);
 
@@ -46,6 +69,7 @@ namespace Konfigurator
             set
             {
                 words = value;
+                if (changed != null) changed(this, EventArgs.Empty);
                 if (PropertyChanged != null)
                     foreach (string name in Bindable)
                         PropertyChanged(this, new PropertyChangedEventArgs(name));
@@ -113,10 +137,10 @@ namespace Konfigurator
             set { ValueShortArray = With(value); }
         }
 
-        public ushort[] UInt01
+        public short[] UInt01
         {
-            get { return Value.UInt01; }
-            set { ValueShortArray = With(value.Select(v => (short)v).ToArray()); }
+            get { return Int01; }
+            set { Int01 = value; }
         }
 
         public string OneIntString01
@@ -133,26 +157,37 @@ namespace Konfigurator
 
         public string OneFloatString1032
         {
-            get { return Value.Float1032[0].ToString("0.#######"); }
+            get { return Value.Float1032[0].ToString(FloatFormat); }
             set { ValueShortArray = With(Pair(BitConverter.GetBytes(ParseFloat(value)), true)); }
         }
 
         public string OneFloatString3210
         {
-            get { return Value.Float3210[0].ToString("0.#######"); }
+            get { return Value.Float3210[0].ToString(FloatFormat); }
             set { ValueShortArray = With(Pair(BitConverter.GetBytes(ParseFloat(value)), false)); }
         }
 
-        public float[] Float1032
+        // числа через "; " (по два слова на число)
+        public string Float1032
         {
-            get { return Value.Float1032; }
-            set { ValueShortArray = With(value.SelectMany(f => Pair(BitConverter.GetBytes(f), true)).ToArray()); }
+            get { return string.Join("; ", Value.Float1032.Select(f => f.ToString(FloatFormat))); }
+            set { ValueShortArray = Numbers(value, d => BitConverter.GetBytes((float)d)); }
         }
 
-        public uint[] ULongInt1032
+        public string ULongInt1032
         {
-            get { return Value.uLongInt1032; }
-            set { ValueShortArray = With(value.SelectMany(u => Pair(BitConverter.GetBytes(u), true)).ToArray()); }
+            get { return string.Join("; ", Value.uLongInt1032); }
+            set { ValueShortArray = Numbers(value, d => BitConverter.GetBytes((uint)d)); }
+        }
+
+        // слова из чисел текста "a; b" (порядок 1032); на месте нечисла - прежние слова
+        short[] Numbers(string text, Func<double, byte[]> bytes)
+        {
+            List<double> list = MyClass.MatchesDoubleList(text ?? "");
+            short[] w = (short[])words.Clone();
+            for (int i = 0; i < list.Count && 2 * i + 1 < w.Length; i++)
+                if (!double.IsNaN(list[i])) Array.Copy(Pair(bytes(list[i]), true), 0, w, 2 * i, 2);
+            return w;
         }
 
         // байты слов, младший байт слова первым

@@ -39,7 +39,8 @@ namespace Konfigurator.UserControls
 
         public ActiveControl()
         {
-            panel = new Panel { Dock = DockStyle.Fill };
+            Size = new Size(RowWidth, RowHeight);
+            panel = new Panel { Size = Size, Dock = DockStyle.Fill };     // размер до привязок (Anchor) полей
             label = new Label { AutoSize = true, Location = new Point(5, 5) };
             btn_Write = new Button { Image = Resources.save, Size = new Size(30, 23), Location = new Point(RowWidth - 32, 1),
                                      Anchor = AnchorStyles.Top | AnchorStyles.Right };
@@ -48,7 +49,6 @@ namespace Konfigurator.UserControls
             panel.Controls.Add(btn_Write);
             Controls.Add(panel);
             Dock = DockStyle.Top;
-            Size = new Size(RowWidth, RowHeight);
         }
 
         /// <summary>Поля ввода на место справа от метки, поровну, с шириной по size</summary>

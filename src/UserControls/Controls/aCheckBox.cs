@@ -101,7 +101,7 @@ namespace Konfigurator.UserControls
             length = items.Count + 1;
             list = new CheckedListBox { CheckOnClick = true, Location = new Point(5, 2), Size = new Size(RowWidth - 45, items.Count * 16 + 8),
                                         Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
-            Fill(new ushort[0]);
+            Fill(new short[0]);
             list.ItemCheck += (s, e) =>
             {
                 if (!busy) BeginInvoke((MethodInvoker)OnValueChanged);     // состояние пункта меняется после ItemCheck
@@ -112,7 +112,7 @@ namespace Konfigurator.UserControls
         }
 
         // отмеченные пункты первыми, в порядке значения, затем остальные
-        void Fill(ushort[] value)
+        void Fill(short[] value)
         {
             List<ItemList> check = new List<ItemList>();
             for (int i = 1; i < value.Length && i <= value[0]; i++)
@@ -122,13 +122,13 @@ namespace Konfigurator.UserControls
                 list.Items.Add(item.Title, check.Contains(item));
         }
 
-        public ushort[] val
+        public short[] val
         {
             get
             {
-                ushort[] w = new ushort[length];
+                short[] w = new short[length];
                 foreach (int i in list.CheckedIndices)
-                    if (w[0] + 1 < length) w[++w[0]] = (ushort)items.First(item => item.Title == (string)list.Items[i]).Value;
+                    if (w[0] + 1 < length) w[++w[0]] = (short)items.First(item => item.Title == (string)list.Items[i]).Value;
                 return w;
             }
             set
