@@ -158,7 +158,7 @@ namespace Konfigurator
         public string OneFloatString1032
         {
             get { return Value.Float1032[0].ToString(FloatFormat); }
-            set { ValueShortArray = With(Pair(BitConverter.GetBytes(ParseFloat(value)), true)); }
+            set { Float1032 = value; }
         }
 
         public string OneFloatString3210
