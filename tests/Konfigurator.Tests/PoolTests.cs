@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Konfigurator;
+using Konfigurator.MeasurePanel;
+using Xunit;
+
+namespace Konfigurator.Tests
+{
+    /// <summary>Стенд-прибор stubs/Device на петле TCP со своим файлом регистров</summary>
+    public class DeviceFixture : IDisposable
+    {
+        public readonly int Port;
+        readonly Process device;
+
+        public DeviceFixture()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "stubs/Device/Device.csproj")))
+                root = Path.GetDirectoryName(root);
+            string dll = Path.Combine(root, "stubs/Device/bin/Debug/net10.0/Device.dll");
+            if (!File.Exists(dll))
+                Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(root, "stubs/Device/Device.csproj") + "\"") { UseShellExecute = false }).WaitForExit();
+            string regs = Path.GetTempFileName();
+            // табло: измерение 1234, точка 2, температура 25; адрес порта 1 = 7
+            File.WriteAllText(regs, "16 1234\n17 2\n9 25\n2048 7\n2049 0\n");
+            Port = FreePort();
+            device = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --tcp {Port} --unit 1={regs}") { UseShellExecute = false, RedirectStandardOutput = true });
+            device.OutputDataReceived += (s, e) => { };
+            device.BeginOutputReadLine();
+            for (int i = 0; i < 100; i++, Thread.Sleep(100))
+                try { new TcpClient("127.0.0.1", Port).Close(); break; } catch (SocketException) { }
+        }
+
+        public static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        public void Dispose()
+        {
+            device.Kill();
+        }
+    }
+
+    public class PoolTests : IClassFixture<DeviceFixture>
+    {
+        readonly DeviceFixture dev;
+        public PoolTests(DeviceFixture dev) { this.dev = dev; }
+
+        static T Get<T>(object o, string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        static void Set(object o, string name, object value)
+        {
+            typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
+        }
+
+        static bool Until(Func<bool> done)
+        {
+            for (Stopwatch sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 10000; Thread.Sleep(20))
+            {
+                Application.DoEvents();
+                if (done())
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>Главное окно, настроенное на табло по Ethernet</summary>
+        static MainForm Form(int port, byte address = 1)
+        {
+            MainForm f = new MainForm(new string[0]);
+            IntPtr h = f.Handle;
+            GlobalSetting s = Get<GlobalSetting>(f, "Setting");
+            s.TypePribor = ttype_pribor.tablo;
+            s.PortConfig.EthernetConnect = true;
+            s.PortConfig.IP = "127.0.0.1";
+            s.PortConfig.PortTCP = (ushort)port;
+            s.PortConfig.AddressPribor = address;
+            s.PortConfig.Timeout = 300;
+            Set(f, "AllRichPanel", new PanelConfig(ttype_pribor.tablo, 0).RichTextList.Select(i => new RichPanel(i)).ToList());
+            Set(f, "parameters", new Dictionary<string, Parameter>
+            {
+                { "INT_Ad", new Parameter(2048, 1, mfun.R3, register.RW) },
+                { "INT_bd", new Parameter(2049, 1, mfun.R3, register.RW) },
+            });
+            return f;
+        }
+
+        static string Shown(RichPanel p)
+        {
+            return ((Label)typeof(RichPanel).GetField("labelValue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p)).Text.Replace(',', '.');
+        }
+
+        [Fact]
+        public void Polling_shows_the_measurement_the_device_holds()
+        {
+            using (MainForm f = Form(dev.Port))
+            {
+                f.StartPool();
+                List<RichPanel> panels = Get<List<RichPanel>>(f, "AllRichPanel");
+                Assert.True(Until(() => Shown(panels[0]) == "12.34"), Shown(panels[0]));
+                Assert.Equal("25", Shown(panels[1]));
+                f.StopPool();
+            }
+        }
+
+        [Fact]
+        public void Load_All_without_Start_reads_the_parameters_and_a_write_lands_in_the_device()
+        {
+            using (MainForm f = Form(dev.Port))
+            {
+                Dictionary<string, Parameter> p = Get<Dictionary<string, Parameter>>(f, "parameters");
+                typeof(MainForm).GetMethod("button_Load_All_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.True(Until(() => Get<bool>(f, "config_reading")));
+                Assert.Equal(7, p["INT_Ad"].OneUInt01);
+                Assert.True(Get<Button>(f, "button_Save_All").Enabled);
+
+                p["INT_bd"].OneUInt01 = 5;
+                List<MainForm.ReadWriteCommand> list = Get<List<MainForm.ReadWriteCommand>>(f, "ReadWriteCommandList");
+                lock (list)
+                    list.Add(new MainForm.ReadWriteCommand("INT_bd", "INT_bd", command.Write));
+                Master m = new Master("127.0.0.1", (ushort)dev.Port);
+                short[] v = null;
+                Assert.True(Until(() => m.ReadHoldingRegisterFlagShort(1, 1, 2049, 1, ref v) && v[0] == 5));
+                m.Dispose();
+            }
+        }
+
+        [Fact]
+        public void A_device_that_does_not_answer_gives_the_timeout_state()
+        {
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);     // принимает соединение и молчит
+            silent.Start();
+            using (MainForm f = Form(((IPEndPoint)silent.LocalEndpoint).Port))
+            {
+                f.StartPool();
+                ToolStripStatusLabel status = Get<ToolStripStatusLabel>(f, "tool_statusStrip");
+                Assert.True(Until(() => status.Text.Contains("таймаут")), status.Text);
+                f.StopPool();
+                Assert.Equal("Опрос остановлен", status.Text);
+            }
+            silent.Stop();
+        }
+    }
+}
