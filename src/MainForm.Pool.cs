@@ -44,6 +44,7 @@ namespace Konfigurator
             timer.Elapsed += timer_Elapsed;
             timer_led = new System.Timers.Timer(10);
             timer_led.Elapsed += timer_led_Elapsed;
+            timer_led.Start();
             timer_timeout = new System.Timers.Timer(3000);
             timer_timeout.AutoReset = false;
             timer_timeout.Elapsed += timer_timeout_Elapsed;
@@ -80,7 +81,6 @@ namespace Konfigurator
             SetStatus("Опрос прибора");
             timer_timeout.Interval = Math.Max(3000, 3 * ReadTimeout_millisecond);
             timer_timeout.Start();
-            timer_led.Start();
             timer.Start();
         }
 
