@@ -8,47 +8,47 @@ namespace Konfigurator
         {
             return new ParameterList()
             {
-                { "Ver",             256,    10, mfun.R4, register.R },     //Версия ПО
-                { "Name",            2816,   10, mfun.R4, register.RW },    //Серийный номер
-                { "UpdateTime",      4104,   1,  mfun.R4, register.RW },    //Период обновления, мс
+                { "Ver",            256,    10, mfun.R4, register.R },      //Версия ПО
+                { "Name",           2816,   10, mfun.R4, register.RW },     //Серийный номер
+                { "UpdateTime",     4104,   1,  mfun.R4, register.RW },     //Период обновления, мс
                 { "INDICATOR_TIMEOUT", 4101,   1,  mfun.R4, register.RW },  //Таймаут, с
-                { "light",           2573,   1,  mfun.R4, register.RW },    //Яркость
-                { "i_int",           4096,   1,  mfun.R4, register.RW },    //Одиночное значение (целое)
-                { "i_float1",        4099,   2,  mfun.R4, register.RW },    //Одиночное значение (float1)
-                { "POSLED",          8192,   18, mfun.R4, register.RW },    //Выбрано экранов (1) и Последовательность (17)
+                { "light",          2573,   1,  mfun.R4, register.RW },     //Яркость
+                { "i_int",          4096,   1,  mfun.R4, register.RW },     //Одиночное значение (целое)
+                { "i_float1",       4099,   2,  mfun.R4, register.RW },     //Одиночное значение (float1)
+                { "POSLED",         8192,   18, mfun.R4, register.RW },     //Выбрано экранов (1) и Последовательность (17)
 
-                { "INT_Ad",          2048,   1,  mfun.R4, register.RW },    //Порт (Адрес)
-                { "INT_bd",          2049,   1,  mfun.R4, register.RW },    //Порт (Скорость)
-                { "INT_Pb",          2050,   1,  mfun.R4, register.RW },    //Порт (Паритет)
-                { "INT_Sb",          2051,   1,  mfun.R4, register.RW },    //Порт (Стоп-бит)
+                { "INT_Ad",         2048,   1,  mfun.R4, register.RW },     //Порт (Адрес)
+                { "INT_bd",         2049,   1,  mfun.R4, register.RW },     //Порт (Скорость)
+                { "INT_Pb",         2050,   1,  mfun.R4, register.RW },     //Порт (Паритет)
+                { "INT_Sb",         2051,   1,  mfun.R4, register.RW },     //Порт (Стоп-бит)
 
-                { "LEVEL_U_MIN",     8225,   2,  mfun.R4, register.RW },    //Уставки U (мин.,макс.)
-                { "LEVEL_U_MAX",     8227,   2,  mfun.R4, register.RW },    //Уставки U (мин.,макс.)
-                { "LEVEL_UL_MIN",    8229,   2,  mfun.R4, register.RW },    //Уставки Uл (мин.,макс.)
-                { "LEVEL_UL_MAX",    8231,   2,  mfun.R4, register.RW },    //Уставки Uл (мин.,макс.)
-                { "LEVEL_I_MIN",     8233,   2,  mfun.R4, register.RW },    //Уставки I (мин.,макс.)
-                { "LEVEL_I_MAX",     8235,   2,  mfun.R4, register.RW },    //Уставки I (мин.,макс.)
-                { "LEVEL_P_MIN",     8237,   2,  mfun.R4, register.RW },    //Уставки P (мин.,макс.)
-                { "LEVEL_P_MAX",     8239,   2,  mfun.R4, register.RW },    //Уставки P (мин.,макс.)
-                { "LEVEL_Q_MIN",     8241,   2,  mfun.R4, register.RW },    //Уставки Q (мин.,макс.)
-                { "LEVEL_Q_MAX",     8243,   2,  mfun.R4, register.RW },    //Уставки Q (мин.,макс.)
-                { "LEVEL_S_MIN",     8245,   2,  mfun.R4, register.RW },    //Уставки S (мин.,макс.)
-                { "LEVEL_S_MAX",     8247,   2,  mfun.R4, register.RW },    //Уставки S (мин.,макс.)
-                { "LEVEL_HZ_MIN",    8249,   2,  mfun.R4, register.RW },    //Уставки F (мин.,макс.)
-                { "LEVEL_HZ_MAX",    8251,   2,  mfun.R4, register.RW },    //Уставки F (мин.,макс.)
-                { "LEVEL_ONE_MIN",   8253,   2,  mfun.R4, register.RW },    //Уставки для один.знач. (мин.,макс.)
-                { "LEVEL_ONE_MAX",   8255,   2,  mfun.R4, register.RW },    //Уставки для один.знач. (мин.,макс.)
+                { "LEVEL_U_MIN",    8225,   2,  mfun.R4, register.RW },     //Уставки U (мин.,макс.)
+                { "LEVEL_U_MAX",    8227,   2,  mfun.R4, register.RW },     //Уставки U (мин.,макс.)
+                { "LEVEL_UL_MIN",   8229,   2,  mfun.R4, register.RW },     //Уставки Uл (мин.,макс.)
+                { "LEVEL_UL_MAX",   8231,   2,  mfun.R4, register.RW },     //Уставки Uл (мин.,макс.)
+                { "LEVEL_I_MIN",    8233,   2,  mfun.R4, register.RW },     //Уставки I (мин.,макс.)
+                { "LEVEL_I_MAX",    8235,   2,  mfun.R4, register.RW },     //Уставки I (мин.,макс.)
+                { "LEVEL_P_MIN",    8237,   2,  mfun.R4, register.RW },     //Уставки P (мин.,макс.)
+                { "LEVEL_P_MAX",    8239,   2,  mfun.R4, register.RW },     //Уставки P (мин.,макс.)
+                { "LEVEL_Q_MIN",    8241,   2,  mfun.R4, register.RW },     //Уставки Q (мин.,макс.)
+                { "LEVEL_Q_MAX",    8243,   2,  mfun.R4, register.RW },     //Уставки Q (мин.,макс.)
+                { "LEVEL_S_MIN",    8245,   2,  mfun.R4, register.RW },     //Уставки S (мин.,макс.)
+                { "LEVEL_S_MAX",    8247,   2,  mfun.R4, register.RW },     //Уставки S (мин.,макс.)
+                { "LEVEL_HZ_MIN",   8249,   2,  mfun.R4, register.RW },     //Уставки F (мин.,макс.)
+                { "LEVEL_HZ_MAX",   8251,   2,  mfun.R4, register.RW },     //Уставки F (мин.,макс.)
+                { "LEVEL_ONE_MIN",  8253,   2,  mfun.R4, register.RW },     //Уставки для один.знач. (мин.,макс.)
+                { "LEVEL_ONE_MAX",  8255,   2,  mfun.R4, register.RW },     //Уставки для один.знач. (мин.,макс.)
 
-                { "EDIND_I",         12288,  1,  mfun.R4, register.RW },    //Ед.изм. (ток)
-                { "EDIND_U",         12289,  1,  mfun.R4, register.RW },    //Ед.изм. (напряжение)
-                { "EDIND_PQS",       12290,  1,  mfun.R4, register.RW },    //Ед.изм. (мощность)
-                { "EDIND_ONE",       12291,  1,  mfun.R4, register.RW },    //Ед.изм. (одиноч.значение)
-                { "DOTIND_I",        12292,  1,  mfun.R4, register.RW },    //Десят.знаков (ток)
-                { "DOTIND_U",        12293,  1,  mfun.R4, register.RW },    //Десят.знаков (напряжение)
-                { "DOTIND_PQS",      12294,  1,  mfun.R4, register.RW },    //Десят.знаков (мощность)
-                { "DOTIND_HZ",       12295,  1,  mfun.R4, register.RW },    //Десят.знаков (частота)
-                { "DOTIND_COSF",     12296,  1,  mfun.R4, register.RW },    //Десят.знаков (cos)
-                { "DOTIND_ONE",      12297,  1,  mfun.R4, register.RW },    //Десят.знаков (одиноч.значение)
+                { "EDIND_I",        12288,  1,  mfun.R4, register.RW },     //Ед.изм. (ток)
+                { "EDIND_U",        12289,  1,  mfun.R4, register.RW },     //Ед.изм. (напряжение)
+                { "EDIND_PQS",      12290,  1,  mfun.R4, register.RW },     //Ед.изм. (мощность)
+                { "EDIND_ONE",      12291,  1,  mfun.R4, register.RW },     //Ед.изм. (одиноч.значение)
+                { "DOTIND_I",       12292,  1,  mfun.R4, register.RW },     //Десят.знаков (ток)
+                { "DOTIND_U",       12293,  1,  mfun.R4, register.RW },     //Десят.знаков (напряжение)
+                { "DOTIND_PQS",     12294,  1,  mfun.R4, register.RW },     //Десят.знаков (мощность)
+                { "DOTIND_HZ",      12295,  1,  mfun.R4, register.RW },     //Десят.знаков (частота)
+                { "DOTIND_COSF",    12296,  1,  mfun.R4, register.RW },     //Десят.знаков (cos)
+                { "DOTIND_ONE",     12297,  1,  mfun.R4, register.RW },     //Десят.знаков (одиноч.значение)
             };
         }
 
@@ -59,8 +59,8 @@ namespace Konfigurator
             {
                 { GetMI80() },
 
-                { "POSLED",          8192,   9,  mfun.R4, register.RW },    //Выбрано экранов (1) и Последовательность (8)
-                { "i_ind_enable",    2323,   1,  mfun.R4, register.RW },    //Режимы строк (вкл/выкл)
+                { "POSLED",         8192,   9,  mfun.R4, register.RW },     //Выбрано экранов (1) и Последовательность (8)
+                { "i_ind_enable",   2323,   1,  mfun.R4, register.RW },     //Режимы строк (вкл/выкл)
             };
         }
 
@@ -69,8 +69,8 @@ namespace Konfigurator
         {
             return new ParameterList()
             {
-                { "Ver",             256,    10, mfun.R4, register.R },     //Версия ПО
-                { "Name",            2816,   10, mfun.R4, register.RW },    //Серийный номер
+                { "Ver",            256,    10, mfun.R4, register.R },      //Версия ПО
+                { "Name",           2816,   10, mfun.R4, register.RW },     //Серийный номер
 
                 //В списке регистров МИ120.5 только версия ПО и серийный номер: для остальных ключей экрана регистров нет
                 { "light", "SleepTime", "TouchSensitive", "TEST_INDICATE", "RS_Count", "NET_Count", "SD_Count", "MeasureType",
@@ -97,13 +97,13 @@ namespace Konfigurator
         {
             return new ParameterList()
             {
-                { "Ver",             256,    10, mfun.R4, register.R },     //Версия ПО
-                { "light",           2573,   1,  mfun.R4, register.RW },    //Яркость
+                { "Ver",            256,    10, mfun.R4, register.R },      //Версия ПО
+                { "light",          2573,   1,  mfun.R4, register.RW },     //Яркость
 
-                { "INT_Ad",          2048,   1,  mfun.R4, register.RW },    //Порт, адрес
-                { "INT_bd",          2049,   1,  mfun.R4, register.RW },    //Порт, скорость (индекс)
-                { "INT_Sb",          2050,   1,  mfun.R4, register.RW },    //Порт, стоп-бит
-                { "INT_Pb",          2051,   1,  mfun.R4, register.RW },    //Порт, паритет
+                { "INT_Ad",         2048,   1,  mfun.R4, register.RW },     //Порт, адрес
+                { "INT_bd",         2049,   1,  mfun.R4, register.RW },     //Порт, скорость (индекс)
+                { "INT_Sb",         2050,   1,  mfun.R4, register.RW },     //Порт, стоп-бит
+                { "INT_Pb",         2051,   1,  mfun.R4, register.RW },     //Порт, паритет
             };
         }
     }
