@@ -60,7 +60,8 @@ namespace Konfigurator
             this.Quantity = Quantity;
             this.Function = Function;
             this.TypeRegister = TypeRegister;
-            words = new short[Math.Max(Quantity, 1)];
+            // не меньше шести слов: ключ без регистра (Quantity 1) всё равно показывается полем даты или числа float
+            words = new short[Math.Max(Quantity, 6)];
         }
 
         public short[] ValueShortArray
