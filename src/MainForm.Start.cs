@@ -72,7 +72,7 @@ namespace Konfigurator
             ushort subID = Setting.SubID;
             Pribor pribor = PriborSpisok.GetListOfPribor()[type];
 
-            if (Pool_Read)
+            if (Command != CommandProgress.Stop)
                 StopPool();
             lock (ReadWriteCommandList)
                 ReadWriteCommandList.Clear();
@@ -256,7 +256,7 @@ namespace Konfigurator
                 MessageBox.Show("Не найден загрузчик:\r\n" + path, "Загрузчик", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            bool pooling = Pool_Read;
+            bool pooling = Command != CommandProgress.Stop;
             StopPool();
 
             PortConfig port = Setting.PortConfig;
