@@ -19,8 +19,9 @@ namespace Konfigurator
         public bool isLogining = false;         // итог последнего LoginForm
         public AllAccount AllAccount = new AllAccount();
         public Account TempAccount = new Account();
-        public string IP_DBAddress = "127.0.0.1";
-        public int IP_DBPort = 0;
+        // Сервер базы данных (dbForm), показан в PortConfig
+        public string IP_DBAddress { get { return PortConfig.DBAddress; } set { PortConfig.DBAddress = value; } }
+        public int IP_DBPort { get { return PortConfig.DBPort; } set { PortConfig.DBPort = value; } }
 
         public void Load(IniFile ini)
         {
@@ -39,7 +40,7 @@ namespace Konfigurator
             Serial = ini.Read("Pribor", "Serial", 0);
             LoginPassword = ini.Read("Login", "Password", " ");
             IP_DBAddress = ini.Read("DataBase", "IP", IP_DBAddress);
-            IP_DBPort = ini.Read("DataBase", "Port", 0);
+            IP_DBPort = ini.Read("DataBase", "Port", IP_DBPort);
         }
 
         public void Save(IniFile ini)

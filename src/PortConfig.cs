@@ -1,6 +1,7 @@
 /*
  * Настройки связи с прибором в левой панели главного окна (panelConfig): COM-порт, скорость,
- * чётность, стоп-биты, адрес прибора, Ethernet (IP-адрес и порт TCP) и тайм-аут ответа.
+ * чётность, стоп-биты, адрес прибора, Ethernet (IP-адрес и порт TCP), тайм-аут ответа и
+ * адрес и порт сервера базы данных (окно dbForm).
  * Под Mono eSerialPort.GetPortNames не находит COM-портов, поэтому имя порта можно ввести.
  */
 using System;
@@ -27,6 +28,8 @@ namespace Konfigurator
         private IPAddressTextBox textBox_IP = new IPAddressTextBox();
         private NumericUpDown numeric_PortTCP = new NumericUpDown();
         private NumericUpDown numeric_Timeout = new NumericUpDown();
+        private IPAddressTextBox textBox_DBAddress = new IPAddressTextBox();
+        private NumericUpDown numeric_DBPort = new NumericUpDown();
         private TableLayoutPanel table = new TableLayoutPanel();
         private ToolTip toolTip = new ToolTip();
 
@@ -52,6 +55,8 @@ namespace Konfigurator
             numeric_Timeout.Minimum = 50;
             numeric_Timeout.Maximum = 10000;
             numeric_Timeout.Increment = 50;
+            numeric_DBPort.Minimum = 1;
+            numeric_DBPort.Maximum = 65535;
 
             AddRow("Порт", comboBox_Port);
             AddRow("Скорость", comboBox_Baudrate);
@@ -62,6 +67,8 @@ namespace Konfigurator
             AddRow("IP-адрес", textBox_IP);
             AddRow("Порт TCP", numeric_PortTCP);
             AddRow("Тайм-аут, мс", numeric_Timeout);
+            AddRow("Сервер БД", textBox_DBAddress);
+            AddRow("Порт БД", numeric_DBPort);
             Controls.Add(table);
             AutoSize = true;
             Dock = DockStyle.Top;
@@ -73,6 +80,8 @@ namespace Konfigurator
             IP = "192.168.0.1";
             PortTCP = 502;
             Timeout = 1000;
+            DBAddress = "127.0.0.1";
+            DBPort = 3306;
             ReSetControl();
         }
 
@@ -141,6 +150,20 @@ namespace Konfigurator
         {
             get { return (int)numeric_Timeout.Value; }
             set { numeric_Timeout.Value = Math.Max(numeric_Timeout.Minimum, Math.Min(numeric_Timeout.Maximum, value)); }
+        }
+
+        /// <summary>Адрес сервера базы данных</summary>
+        public string DBAddress
+        {
+            get { return textBox_DBAddress.Text.Trim(); }
+            set { textBox_DBAddress.Text = value; }
+        }
+
+        /// <summary>Порт сервера базы данных</summary>
+        public int DBPort
+        {
+            get { return (int)numeric_DBPort.Value; }
+            set { numeric_DBPort.Value = Math.Max(1, Math.Min(65535, value)); }
         }
 
         /// <summary>Подсказка при первом запуске: порт ещё не задан</summary>
