@@ -64,6 +64,8 @@ namespace Konfigurator.Tests
             finally
             {
                 Process.Start("kill", line.Id.ToString()).WaitForExit();
+                line.WaitForExit();
+                Directory.Delete(dir, true);
             }
         }
 
