@@ -225,16 +225,18 @@ namespace Konfigurator
         #region Справка, выход
         private void справкаToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            try
-            {
-                if (!File.Exists(help_filename))
-                    throw new FileNotFoundException("Не найден файл справки:\r\n" + help_filename);
-                Process.Start(help_filename);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Справка", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            string error = File.Exists(help_filename) ? null : "файл не найден";
+            if (error == null)
+                try
+                {
+                    Process.Start(help_filename);
+                }
+                catch (Exception ex)
+                {
+                    error = ex.Message;
+                }
+            if (error != null)
+                MessageBox.Show("Справка " + help_filename + ":\r\n" + error, "Справка", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void выходToolStripMenuItem_Click(object sender, EventArgs e)
