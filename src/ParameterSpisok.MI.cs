@@ -92,19 +92,5 @@ namespace Konfigurator
             };
         }
 
-        //K-02 (Unit_K02)
-        static ParameterList GetK02()
-        {
-            return new ParameterList()
-            {
-                { "Ver",            256,    10, mfun.R4, register.R },      //Версия ПО
-                { "light",          2573,   1,  mfun.R4, register.RW },     //Яркость
-
-                { "INT_Ad",         2048,   1,  mfun.R4, register.RW },     //Порт, адрес
-                { "INT_bd",         2049,   1,  mfun.R4, register.RW },     //Порт, скорость (индекс)
-                { "INT_Sb",         2050,   1,  mfun.R4, register.RW },     //Порт, стоп-бит
-                { "INT_Pb",         2051,   1,  mfun.R4, register.RW },     //Порт, паритет
-            };
-        }
     }
 }

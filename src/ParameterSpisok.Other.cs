@@ -3,56 +3,6 @@ namespace Konfigurator
     //Частотомер, ЩК, дифманометры E1856xЭЛ и ЩМ96
     partial class ParameterSpisok
     {
-        //Частотомер (Unit_freq)
-        static ParameterList Getfreq()
-        {
-            return new ParameterList()
-            {
-                { "Ver",            256,    10, mfun.R4, register.R },      //Версия ПО
-                { "Name",           2816,   10, mfun.R4, register.RW },     //Серийный номер
-                { "IndQuantity",    2561,   1,  mfun.R4, register.RW },     //Кол-во индикаторов
-                { "MeasureTime",    2562,   1,  mfun.R4, register.RW },     //Время измерения, мс
-                { "UpdateTime",     2563,   2,  mfun.R4, register.RW },     //Период обновления, с
-                { "Dot",            2565,   1,  mfun.R4, register.RW },     //Позиция запятой
-                { "Light",          2567,   1,  mfun.R4, register.RW },     //Яркость индикации
-                { "PSW",            2568,   1,  mfun.R4, register.RW },     //Пароль
-
-                { "INT_Ad",         2048,   1,  mfun.R4, register.RW },     //Порт 1 (Адрес)
-                { "INT_bd",         2049,   1,  mfun.R4, register.RW },     //Порт 1 (Скорость)
-                { "INT_Pb",         2050,   1,  mfun.R4, register.RW },     //Порт 1 (Паритет)
-                { "INT_Sb",         2051,   1,  mfun.R4, register.RW },     //Порт 1 (Стоп-бит)
-                { "INT_Ad2",        2053,   1,  mfun.R4, register.RW },     //Порт 2 (Адрес)
-                { "INT_bd2",        2054,   1,  mfun.R4, register.RW },     //Порт 2 (Скорость)
-                { "INT_Pb2",        2055,   1,  mfun.R4, register.RW },     //Порт 2 (Паритет)
-                { "INT_Sb2",        2056,   1,  mfun.R4, register.RW },     //Порт 2 (Стоп-бит)
-
-                { "UPRAV_K1",       4097,   1,  mfun.R4, register.RW },     //Режим работы (K1)
-                { "LEVEL_K1",       4098,   2,  mfun.R4, register.RW },     //Уровень уставки (K1), Гц
-                { "ZONAD_K1",       4100,   2,  mfun.R4, register.RW },     //Зона уставки (K1), Гц
-                { "ZONAB_K1",       4102,   2,  mfun.R4, register.RW },     //Зона возврата (K1), %
-                { "MIGANIE_K1",     4104,   1,  mfun.R4, register.RW },     //Флаг мигания (K1)
-                { "UPRAV_K2",       4106,   1,  mfun.R4, register.RW },     //Режим работы (K2)
-                { "LEVEL_K2",       4107,   2,  mfun.R4, register.RW },     //Уровень уставки (K2), Гц
-                { "ZONAD_K2",       4109,   2,  mfun.R4, register.RW },     //Зона уставки (K2), Гц
-                { "ZONAB_K2",       4111,   2,  mfun.R4, register.RW },     //Зона возврата (K2), %
-                { "MIGANIE_K2",     4113,   1,  mfun.R4, register.RW },     //Флаг мигания (K2)
-
-                { "DiapazonA1",     2306,   1,  mfun.R4, register.RW },     //Диапазон ан.выхода 1
-                { "CLB_A1_ALL",     2307,   4,  mfun.R4, register.RW },     //Калибровка 0% и 100% выхода 1
-                { "FREQ_A1_LO",     2311,   2,  mfun.R4, register.RW },     //Нижн.знач.вх.сигнала для выхода 1
-                { "FREQ_A1_HI",     2313,   2,  mfun.R4, register.RW },     //Верх.знач.вх.сигнала для выхода 1
-                { "DiapazonA2",     2315,   1,  mfun.R4, register.RW },     //Диапазон ан.выхода 1 (так в списке; стоит в блоке выхода 2)
-                { "CLB_A2_ALL",     2316,   4,  mfun.R4, register.RW },     //Калибровка 0% и 100% выхода 2
-                { "FREQ_A2_LO",     2320,   2,  mfun.R4, register.RW },     //Нижн.знач.вх.сигнала для выхода 2
-                { "FREQ_A2_HI",     2322,   2,  mfun.R4, register.RW },     //Верх.знач.вх.сигнала для выхода 2
-
-                //В списке регистров частотомера нет регистров для этих ключей
-                //(диапазон входной частоты, режимы исполнения с subID от 512, тест индикации, цикл. передача)
-                { "real_hi", "real_lo", "FixMode", "MainColor", "TEST_INDICATE", "INT_rezhim1", "INT_period1", "INT_rezhim2",
-                  "INT_period2", "COLOR_K1", "COLOR_K2", "RESET" },
-            };
-        }
-
         //ЩК (Unit_SHK)
         static ParameterList GetSHK()
         {
@@ -132,50 +82,6 @@ namespace Konfigurator
 
                 //В списке регистров ЩК нет регистра теста индикации
                 { "TEST_INDICATE" },
-            };
-        }
-
-        //E1856xЭЛ (Unit_E1856xEL)
-        static ParameterList GetE1856xEL()
-        {
-            return new ParameterList()
-            {
-                { "Ver",            256,    10, mfun.R4, register.R },      //Версия ПО
-                { "Name",           2816,   10, mfun.R4, register.RW },     //Серийный номер
-                { "real_hi",        2561,   2,  mfun.R4, register.RW },     //Входной сигнал (верх.знач.)
-                { "real_lo",        2563,   2,  mfun.R4, register.RW },     //Входной сигнал (ниж.знач.)
-                { "zak_hi",         2565,   2,  mfun.R4, register.RW },     //Заказанный диапазон (верх.знач.)
-                { "zak_lo",         2567,   2,  mfun.R4, register.RW },     //Заказанный диапазон (ниж.знач.)
-                { "UpdateTime",     2569,   2,  mfun.R4, register.RW },     //Период обновления, с
-                { "Ed_izm",         2571,   10, mfun.R4, register.RW },     //Единица измерения
-                { "PSW",            2581,   1,  mfun.R4, register.RW },     //Пароль
-                { "MeasureTime",    2582,   1,  mfun.R4, register.RW },     //Время измерения частоты
-
-                { "INT_Ad",         2048,   1,  mfun.R4, register.RW },     //Порт 1 (Адрес)
-                { "INT_bd",         2049,   1,  mfun.R4, register.RW },     //Порт 1 (Скорость)
-                { "INT_Pb",         2050,   1,  mfun.R4, register.RW },     //Порт 1 (Паритет)
-                { "INT_Sb",         2051,   1,  mfun.R4, register.RW },     //Порт 1 (Стоп-бит)
-
-                { "UPRAV_K1",       8193,   1,  mfun.R4, register.RW },     //Режим работы (K1)
-                { "LEVEL_K1",       8194,   2,  mfun.R4, register.RW },     //Уровень уставки (K1)
-                { "ZONAD_K1",       8196,   2,  mfun.R4, register.RW },     //Зона уставки (K1)
-                { "ZONAB_K1",       8198,   2,  mfun.R4, register.RW },     //Зона возврата (K1), %
-                { "MIGANIE_K1",     8200,   1,  mfun.R4, register.RW },     //Флаг мигания (K1)
-
-                { "DiapazonA1",     2306,   1,  mfun.R4, register.RW },     //Диапазон ан.выхода
-                { "CLB_A1_ALL",     2307,   4,  mfun.R4, register.RW },     //Калибровка 0% и 100% выхода
-                { "Value_A1_LO",    2311,   2,  mfun.R4, register.RW },     //Нижн.знач.вх.сигнала для выхода
-                { "Value_A1_HI",    2313,   2,  mfun.R4, register.RW },     //Верх.знач.вх.сигнала для выхода
-
-                { "CLB0",           2315,   2,  mfun.R4, register.W },      //Калибров.знач. АЦП 0% (запись)
-                { "CLB0read",       2315,   2,  mfun.R4, register.R },      //Калибров.знач. АЦП 0%
-                { "CLB100",         2317,   2,  mfun.R4, register.W },      //Калибров.знач. АЦП 100% (запись)
-                { "CLB100read",     2317,   2,  mfun.R4, register.R },      //Калибров.знач. АЦП 100%
-
-                //В списке регистров E1856xЭЛ нет регистров для этих ключей
-                //(зона нечувствительности, тест, исполнения с subID от 512: тип входа, кол-во выходов, цикл. передача, сбросы)
-                { "zona", "TEST_INDICATE", "Input_Type", "Input_Range", "Type_Pribor", "DO_Count", "AO_Count", "RESET_MINMAX",
-                  "INT_rezhim1", "INT_period1", "AO_Type_Microscheme", "RESET" },
             };
         }
 
