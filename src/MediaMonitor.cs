@@ -217,7 +217,7 @@ namespace Konfigurator
         /// <summary>
         /// Чтение списка регистров прибора из файла, при его отсутствии - список по умолчанию
         /// </summary>
-        public void ReadFromFile(ttype_pribor type)
+        private void ReadFromFile(ttype_pribor type)
         {
             if (!File.Exists(FileName(type)))
             {
