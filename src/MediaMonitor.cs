@@ -248,27 +248,27 @@ namespace Konfigurator
                 rows = Spisok.ToArray();
             foreach (MonitorStroka s in rows)
             {
-                short[] values = null;
+                string text = null;     // null - нет ответа
                 try
                 {
-                    values = Read(mb, master, s);
+                    short[] values = Read(mb, master, s);
+                    if (values != null)
+                        text = TypeFormat.GetValue(s.Function, s.Format, values, s.Quantity).Replace("\0", "");
                 }
                 catch (Exception)
                 {
-                    values = null;
                 }
                 DateTime time = DateTime.Now;
-                string text = values == null ? null : TypeFormat.GetValue(s.Function, s.Format, values, s.Quantity);
 
                 bool error;
                 lock (Spisok)
                 {
                     Errors.TryGetValue(s, out error);
-                    Errors[s] = values == null;
+                    Errors[s] = text == null;
                 }
-                if (values == null && !error)
+                if (text == null && !error)
                     WriteLog(JournalEventTypeLogFile.JET_Data_Error, "адрес " + s.Address + ", регистр " + s.Register + " (" + s.Comment + ")");
-                if (values != null && error)
+                if (text != null && error)
                     WriteLog(JournalEventTypeLogFile.JET_Data_Restore, "адрес " + s.Address + ", регистр " + s.Register + " (" + s.Comment + ")");
                 if (text != null)
                     WriteLine(time.ToString("dd.MM.yyyy HH:mm:ss.fff") + "\t" + s.Address + "\t" + s.Register + "\t" + s.Comment + "\t" + text, false);
