@@ -90,6 +90,7 @@ namespace Konfigurator
             AllRichPanel.Clear();
 
             parameters = ParameterSpisok.GetListOfParameter(type, subID);
+            AllMediaMonitors[0].SetTypePribor(type, subID);
 
             // Панель замера: Dock = Top, поэтому добавляются с конца списка
             RichPanelConfig = new MeasurePanel.PanelConfig(type, subID);
