@@ -8,7 +8,7 @@ namespace Konfigurator
     /// <summary>
     /// Калибровка. Вкладка "Калибровка": замок (BLOCK_CALIBRATION, 1 - разрешена), калибровка входа
     /// по току/напряжению (I100, U100) и в нижней/верхней точке (CLB0, CLB100): команда с опорным
-    /// значением, затем чтение ответа прибора в textBox_&lt;ключ&gt;; ШИМ аналоговых выходов (A1_0, A1_100,
+    /// значением, затем чтение ответа прибора (ключ или "ключread") в textBox_&lt;ключ&gt;; ШИМ аналоговых выходов (A1_0, A1_100,
     /// A2_0, A2_100) в режиме калибровки CLB_MODE = 1 следует за полями, выход из калибровки - CLB_MODE = 0.
     /// При запертом замке команды калибровки не ставятся в очередь.
     /// </summary>
@@ -26,15 +26,17 @@ namespace Konfigurator
 
         private void checkBox_panel_ADC_CheckedChanged(object sender, EventArgs e)
         {
-            groupBox_CLB.Visible = checkBox_panel_ADC.Checked && parameters.ContainsKey("I100");
-            groupBox_CLB_tablo.Visible = checkBox_panel_ADC.Checked && parameters.ContainsKey("CLB100");
+            Parameter p;
+            groupBox_CLB.Visible = checkBox_panel_ADC.Checked && TabloParameter("I100", out p);
+            groupBox_CLB_tablo.Visible = checkBox_panel_ADC.Checked && TabloParameter("CLB100", out p);
         }
 
         // Показ группы ШИМ переводит выходы в режим калибровки, скрытие - в рабочий режим
         private void checkBox_panel_PWM_CheckedChanged(object sender, EventArgs e)
         {
             panel_ACLB.Visible = checkBox_panel_PWM.Checked;
-            groupBox_A2.Visible = parameters.ContainsKey("A2_0");
+            Parameter p;
+            groupBox_A2.Visible = TabloParameter("A2_0", out p);
             WriteIfChanged(checkBox_panel_PWM.Name, "CLB_MODE", checkBox_panel_PWM.Checked ? 1 : 0);
             // у кнопок выхода из калибровки нет обработчика в разметке
             button_Exit_PWM.Click -= button_Exit_PWM_Click;
@@ -63,7 +65,7 @@ namespace Konfigurator
                 return;
             SetTabloText(p, point);
             QueueCommand(btn.Name, key, command.Write);
-            QueueCommand(btn.Name, key, command.Read);
+            QueueCommand(btn.Name, parameters.ContainsKey(key + "read") ? key + "read" : key, command.Read);
         }
 
         private void numericUpDown_A1_0_ValueChanged(object sender, EventArgs e) { PwmFollow(numericUpDown_A1_0, "A1_0", numericUpDown_A1_0.Value); }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 using Konfigurator.ComboControls;
@@ -10,9 +12,9 @@ namespace Konfigurator
     /// <summary>
     /// Фиксированные вкладки (табло, дата/время, порт, выходы): запись по кнопкам и показ прочитанного.
     /// Кнопка записи несёт в Tag ключ параметра; поле ввода этого ключа - элемент с именем "*_ключ"
-    /// (textBox_PU, comboBox_dP, numeric_MeasureTime, radioPanel_ts, checkPanel_dni ...),
-    /// а если такого нет - поля рядом с кнопкой (каждое под своим Tag, иначе под ключом кнопки).
-    /// Кнопка без поля (тест индикации) записывает 1.
+    /// (textBox_PU, comboBox_dP, numeric_MeasureTime, radioPanel_ts, checkPanel_dni ...), иначе
+    /// единственное поле рядом с кнопкой (datePicker_Time у SAVE_TIME). Несколько числовых полей у кнопки
+    /// пишутся словами по порядку, кнопка без поля (тест индикации) записывает 1.
     /// </summary>
     public partial class MainForm : Form
     {
@@ -23,21 +25,10 @@ namespace Konfigurator
             string key = btn.Tag.ToString();
             if (!CalibrationEnable && tabPage_Calibration.Contains(btn))
                 return;     // калибровка заблокирована
-            Control input = FindTablo(this, c => IsTabloInput(c) && c.Name.EndsWith("_" + key));
-            if (input != null || btn.Parent == null)
-            {
-                WriteTablo(btn.Name, key, input);
-                return;
-            }
-            bool found = false;
-            foreach (Control c in btn.Parent.Controls)
-                if (IsTabloInput(c))
-                {
-                    found = true;
-                    WriteTablo(btn.Name, string.IsNullOrEmpty(c.Tag as string) ? key : (string)c.Tag, c);
-                }
-            if (!found)
-                WriteTablo(btn.Name, key, null);
+            Control input = TabloInput(key);
+            if (input == null && btn.Parent != null && btn.Parent.Controls.OfType<NumericUpDown>().Any())
+                input = btn.Parent;     // несколько полей у кнопки: слова по порядку (будильник: часы, минуты)
+            WriteTablo(btn.Name, key, input);
         }
 
         private void WriteTablo(string controlName, string key, Control input)
@@ -84,6 +75,22 @@ namespace Konfigurator
                 || c is CheckPanel || c is FusionTrackBar || c is DateTimePicker;
         }
 
+        // Поле ключа ("*read" - поле ключа без "read": ответ прибора на команду калибровки)
+        private Control TabloInput(string key)
+        {
+            if (key.EndsWith("read"))
+                key = key.Substring(0, key.Length - 4);
+            Control input = FindTablo(this, c => IsTabloInput(c) && c.Name.EndsWith("_" + key));
+            Control btn = input == null ? FindTablo(this, c => c is Button && key.Equals(c.Tag)) : null;
+            if (btn != null && btn.Parent != null)
+            {
+                List<Control> near = btn.Parent.Controls.Cast<Control>().Where(IsTabloInput).ToList();
+                if (near.Count == 1)
+                    input = near[0];
+            }
+            return input;
+        }
+
         // Поиск по фиксированным вкладкам (экраны прибора, ActiveControl, пропускаются)
         private static Control FindTablo(Control parent, Func<Control, bool> match)
         {
@@ -128,6 +135,7 @@ namespace Konfigurator
                 case CheckPanel cp: p.OneUInt01 = cp.SelectedIndex; break;
                 case FusionTrackBar tb: p.OneUInt01 = tb.Value; break;
                 case DateTimePicker d: p.Int01 = TabloDateWords(d); break;
+                default: p.Int01 = input.Controls.OfType<NumericUpDown>().Select(n => (short)n.Value).ToArray(); break;
             }
         }
 
@@ -155,7 +163,7 @@ namespace Konfigurator
             Parameter p;
             if (!parameters.TryGetValue(key, out p))
                 return;
-            Control input = FindTablo(this, c => IsTabloInput(c) && c.Name.EndsWith("_" + key));
+            Control input = TabloInput(key);
             if (input != null && !input.Focused)    // поле, которое сейчас правят, не перезаписывается
                 ToTablo(input, p);
             Control btn = FindTablo(this, c => c is Button && key.Equals(c.Tag));
@@ -186,8 +194,6 @@ namespace Konfigurator
             Parameter p;
             if (parameters.TryGetValue("dt", out p))
                 p.OneUInt01 = pos;
-            if (seg == null)
-                seg = new sevseg();
             seg.CreateGraphics_int(1234, (byte)pos);     // образец показаний табло с этой точкой
             pbTablo_sevseg.Image = seg.myBMP;
         }
