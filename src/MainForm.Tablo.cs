@@ -80,8 +80,8 @@ namespace Konfigurator
         {
             if (key.EndsWith("read"))
                 key = key.Substring(0, key.Length - 4);
-            Control input = FindTablo(this, c => IsTabloInput(c) && c.Name.EndsWith("_" + key));
-            Control btn = input == null ? FindTablo(this, c => c is Button && key.Equals(c.Tag)) : null;
+            Control input = FindTablo(c => IsTabloInput(c) && c.Name.EndsWith("_" + key));
+            Control btn = input == null ? FindTablo(c => c is Button && key.Equals(c.Tag)) : null;
             if (btn != null && btn.Parent != null)
             {
                 List<Control> near = btn.Parent.Controls.Cast<Control>().Where(IsTabloInput).ToList();
@@ -91,16 +91,23 @@ namespace Konfigurator
             return input;
         }
 
-        // Поиск по фиксированным вкладкам (экраны прибора, ActiveControl, пропускаются)
+        // Поиск по фиксированным вкладкам, в том числе не показанным у этого прибора
+        private Control FindTablo(Func<Control, bool> match)
+        {
+            foreach (TabPage page in new[] { tabPage_Rezhim, tabPage_Port, tabPage_DiscreteOut, tabPage_AnalogOut, tabPage_DateTime, tabPage_Calibration })
+            {
+                Control found = FindTablo(page, match);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
         private static Control FindTablo(Control parent, Func<Control, bool> match)
         {
             foreach (Control c in parent.Controls)
             {
-                if (match(c))
-                    return c;
-                if (c is Konfigurator.UserControls.ActiveControl)
-                    continue;
-                Control found = FindTablo(c, match);
+                Control found = match(c) ? c : FindTablo(c, match);
                 if (found != null)
                     return found;
             }
@@ -145,8 +152,9 @@ namespace Konfigurator
             {
                 case TextBox t: t.Text = TabloText(p); break;
                 case NumericUpDown n:
-                    decimal v = p.Quantity == 2 ? (decimal)p.Float1032[0] : p.OneUInt01;
-                    n.Value = Math.Max(n.Minimum, Math.Min(n.Maximum, v));
+                    decimal v;
+                    if (decimal.TryParse(TabloText(p), out v))
+                        n.Value = Math.Max(n.Minimum, Math.Min(n.Maximum, v));
                     break;
                 case ComboBox cb: if (p.OneUInt01 < cb.Items.Count) cb.SelectedIndex = p.OneUInt01; break;
                 case CheckBox ch: ch.Checked = p.OneUInt01 != 0; break;
@@ -166,7 +174,7 @@ namespace Konfigurator
             Control input = TabloInput(key);
             if (input != null && !input.Focused)    // поле, которое сейчас правят, не перезаписывается
                 ToTablo(input, p);
-            Control btn = FindTablo(this, c => c is Button && key.Equals(c.Tag));
+            Control btn = FindTablo(c => c is Button && key.Equals(c.Tag));
             if (btn != null)
                 btn.Enabled = true;
         }
