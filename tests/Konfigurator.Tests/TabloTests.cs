@@ -9,6 +9,9 @@ using Konfigurator.ComboControls;
 using Konfigurator.Lib;
 using Xunit;
 
+// Окна WinForms из нескольких потоков сразу роняют Mono (libgdiplus/GLib): классы тестов - по очереди
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Konfigurator.Tests
 {
     /// <summary>Фиксированные вкладки главного окна: запись по кнопкам, десятичная точка, часы, калибровка</summary>
