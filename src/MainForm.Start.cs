@@ -106,6 +106,7 @@ namespace Konfigurator
             {
                 DynamicControls = new DynamicControls(ref parameters, ref AllRichPanel, ref groupBoxRich, type, subID);
                 DynamicControls.AddGroupsToPanels(true);
+                WireCalibration(DynamicControls);
                 foreach (var control in DynamicControls.AllControl.Values)
                 {
                     control.EventClick += (s, e) => AddWriteCommand(s, e, command.Write);
