@@ -107,6 +107,7 @@ namespace Konfigurator.Tests
                 row.Cells["Address"].Value = (byte)9;               // адреса 9 на линии нет
                 Poll(m);
                 Assert.Equal("нет ответа", row.Cells["Value"].Value);
+                Assert.Equal(System.Drawing.Color.LightPink, row.Cells["Value"].Style.BackColor);
                 row.Cells["Address"].Value = (byte)1;
                 Poll(m);
                 Assert.Equal("-5", row.Cells["Value"].Value);
