@@ -1,0 +1,76 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Threading;
+using System.Windows.Forms;
+using Konfigurator;
+using Xunit;
+
+namespace Konfigurator.Tests
+{
+    /// <summary>Кнопка загрузчика: заменитель stubs/Bootloader (собирает .ci/run), линия - пара псевдотерминалов socat</summary>
+    public class BootloaderTests
+    {
+        static bool Until(Func<bool> done)
+        {
+            for (Stopwatch sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 10000; Thread.Sleep(20))
+            {
+                Application.DoEvents();
+                if (done())
+                    return true;
+            }
+            return false;
+        }
+
+        [Fact]
+        public void The_button_starts_the_bootloader_with_the_port_settings_on_a_freed_port()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "stubs/Bootloader/Bootloader.csproj")))
+                root = Path.GetDirectoryName(root);
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string exe = Path.Combine(dir, "Bootloader.exe"), com = Path.Combine(dir, "COM7");
+            File.Copy(Path.Combine(root, "stubs/Bootloader/bin/Debug/net48/Bootloader.exe"), exe);
+            Process line = Process.Start(new ProcessStartInfo("socat", $"pty,link={com},raw,echo=0 pty,link={com}.dev,raw,echo=0") { UseShellExecute = false });
+            try
+            {
+                Assert.True(Until(() => File.Exists(com + ".dev")));
+                using (MainForm f = new MainForm(new string[0]))
+                {
+                    IntPtr h = f.Handle;
+                    typeof(MainForm).GetField("BootLoader_path", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, exe);
+                    PortConfig port = Dialogs.Field<GlobalSetting>(f, "Setting").PortConfig;
+                    port.EthernetConnect = false;
+                    port.ComPortText = com;
+                    port.BaudrateValue = 19200;
+                    port.StopBitIndex = 1;
+                    port.ParityIndex = 2;
+                    f.StartPool();
+                    Assert.True(Until(() => Dialogs.Field<SerialPort>(f, "sp") != null));
+
+                    Dialogs.Call(f, "button_startBootloader_Click");
+                    Assert.Null(Dialogs.Field<SerialPort>(f, "sp"));      // порт закрыт, пока работает загрузчик
+                    Assert.True(Until(() => File.Exists(Path.Combine(dir, "bootloader-args.txt"))));
+                    Assert.Equal(com + " 19200 2 E", File.ReadAllText(Path.Combine(dir, "bootloader-args.txt")).Trim());
+                    Assert.True(Until(() => Dialogs.Field<SerialPort>(f, "sp") != null));   // опрос возобновлён
+                    f.StopPool();
+                }
+            }
+            finally
+            {
+                line.Kill();
+            }
+        }
+
+        [Fact]
+        public void A_missing_bootloader_gives_the_message()
+        {
+            using (MainForm f = new MainForm(new string[0]))
+            {
+                typeof(MainForm).GetField("BootLoader_path", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, "/nonexistent/Bootloader.exe");
+                Assert.Equal(new[] { "Загрузчик" }, Dialogs.Run(() => Dialogs.Call(f, "button_startBootloader_Click")));
+            }
+        }
+    }
+}
