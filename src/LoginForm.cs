@@ -7,6 +7,7 @@
  * Для AddUser/RemoveUser isLogining = true только у администратора (вошедшего или с ADMIN_SERIAL).
  */
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Konfigurator.Crypt;
 
@@ -39,7 +40,7 @@ namespace Konfigurator
                 textBox_Login = comboBox_Login;
             }
             else
-                textBox_Login = new TextBox() { Text = Setting.AllAccount.CurrentUser.Login };
+                textBox_Login = new TextBox() { Text = Operation == AccountOperation.AddUser ? "" : Setting.AllAccount.CurrentUser.Login };
             AddRow("Логин", textBox_Login);
             switch (Operation)
             {
@@ -58,6 +59,10 @@ namespace Konfigurator
                     AddRow("Пароль", textBox_Password);
                     foreach (UserLevel level in Enum.GetValues(typeof(UserLevel)))
                         comboBox_Level.Items.Add(level);
+                    // уровень показывается своим описанием (Пользователь, Администратор)
+                    comboBox_Level.FormattingEnabled = true;
+                    comboBox_Level.Format += (s, e) => e.Value = ((DescriptionAttribute)Attribute.GetCustomAttribute(
+                        typeof(UserLevel).GetField(e.ListItem.ToString()), typeof(DescriptionAttribute))).Description;
                     comboBox_Level.SelectedIndex = 0;
                     AddRow("Уровень", comboBox_Level);
                     break;

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Konfigurator;
@@ -23,6 +24,11 @@ namespace Konfigurator.Tests
             return false;
         }
 
+        static void SetPath(MainForm f, string path)
+        {
+            typeof(MainForm).GetField("BootLoader_path", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, path);
+        }
+
         [Fact]
         public void The_button_starts_the_bootloader_with_the_port_settings_on_a_freed_port()
         {
@@ -39,7 +45,7 @@ namespace Konfigurator.Tests
                 using (MainForm f = new MainForm(new string[0]))
                 {
                     IntPtr h = f.Handle;
-                    typeof(MainForm).GetField("BootLoader_path", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, exe);
+                    SetPath(f, exe);
                     PortConfig port = Dialogs.Field<GlobalSetting>(f, "Setting").PortConfig;
                     port.EthernetConnect = false;
                     port.ComPortText = com;
@@ -47,13 +53,13 @@ namespace Konfigurator.Tests
                     port.StopBitIndex = 1;
                     port.ParityIndex = 2;
                     f.StartPool();
-                    Assert.True(Until(() => Dialogs.Field<SerialPort>(f, "sp") != null));
+                    Assert.True(Until(() => Dialogs.Field<SerialPort>(f, "sp") != null && Dialogs.Field<SerialPort>(f, "sp").IsOpen));
 
                     Dialogs.Call(f, "button_startBootloader_Click");
                     Assert.Null(Dialogs.Field<SerialPort>(f, "sp"));      // порт закрыт, пока работает загрузчик
                     Assert.True(Until(() => File.Exists(Path.Combine(dir, "bootloader-args.txt"))));
                     Assert.Equal(com + " 19200 2 E", File.ReadAllText(Path.Combine(dir, "bootloader-args.txt")).Trim());
-                    Assert.True(Until(() => Dialogs.Field<SerialPort>(f, "sp") != null));   // опрос возобновлён
+                    Assert.True(Until(() => Dialogs.Field<CommandProgress>(f, "Command") == CommandProgress.Pool));   // опрос возобновлён
                     f.StopPool();
                 }
             }
@@ -68,7 +74,7 @@ namespace Konfigurator.Tests
         {
             using (MainForm f = new MainForm(new string[0]))
             {
-                typeof(MainForm).GetField("BootLoader_path", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, "/nonexistent/Bootloader.exe");
+                SetPath(f, "/nonexistent/Bootloader.exe");
                 Assert.Equal(new[] { "Загрузчик" }, Dialogs.Run(() => Dialogs.Call(f, "button_startBootloader_Click")));
             }
         }
