@@ -26,8 +26,8 @@ namespace Konfigurator.Tests
         {
             Form form = new Form();
             form.Controls.AddRange(controls);
-            form.CreateControl();
-            form.BindingContext = new BindingContext();
+            form.Show();
+            Application.DoEvents();
             return form;
         }
 
