@@ -11,8 +11,12 @@ using Xunit;
 namespace Konfigurator.Tests
 {
     /// <summary>Кнопка загрузчика: заменитель stubs/Bootloader (собирает .ci/run), линия - пара псевдотерминалов socat</summary>
-    public class BootloaderTests
+    public class BootloaderTests : IDisposable
     {
+        // the settings file beside the program comes back as it was
+        readonly IniBackup ini = new IniBackup();
+        public void Dispose() { ini.Dispose(); }
+
         static bool Until(Func<bool> done)
         {
             for (Stopwatch sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 10000; Thread.Sleep(20))

@@ -57,8 +57,12 @@ namespace Konfigurator.Tests
     }
 
     /// <summary>Вход при запуске и учётные записи через LoginForm, как её вызывают обработчики MainForm</summary>
-    public class LoginTests
+    public class LoginTests : IDisposable
     {
+        // the settings file beside the program comes back as it was
+        readonly IniBackup ini = new IniBackup();
+        public void Dispose() { ini.Dispose(); }
+
         /// <summary>Действие в пустом рабочем каталоге: acc.xml лежит там</summary>
         static void InDir(Action action)
         {

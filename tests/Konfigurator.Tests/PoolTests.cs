@@ -54,8 +54,12 @@ namespace Konfigurator.Tests
         }
     }
 
-    public class PoolTests : IClassFixture<DeviceFixture>
+    public class PoolTests : IClassFixture<DeviceFixture>, IDisposable
     {
+        // the settings file beside the program comes back as it was
+        readonly IniBackup ini = new IniBackup();
+        public void Dispose() { ini.Dispose(); }
+
         readonly DeviceFixture dev;
         public PoolTests(DeviceFixture dev) { this.dev = dev; }
 

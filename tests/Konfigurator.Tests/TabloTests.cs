@@ -15,8 +15,12 @@ using Xunit;
 namespace Konfigurator.Tests
 {
     /// <summary>Фиксированные вкладки главного окна: запись по кнопкам, десятичная точка, часы, калибровка</summary>
-    public class TabloTests
+    public class TabloTests : IDisposable
     {
+        // the settings file beside the program comes back as it was
+        readonly IniBackup ini = new IniBackup();
+        public void Dispose() { ini.Dispose(); }
+
         static T Get<T>(object o, string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
