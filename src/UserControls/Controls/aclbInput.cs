@@ -91,7 +91,14 @@ namespace Konfigurator.UserControls
         public string val
         {
             get { return _val; }
-            set { _val = value ?? ""; if (valChanged != null) valChanged(this, EventArgs.Empty); }
+            set
+            {
+                // без изменения - без события: иначе привязка под Mono гоняет значение между полем и параметром без конца
+                if (_val == (value ?? ""))
+                    return;
+                _val = value ?? "";
+                if (valChanged != null) valChanged(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>Текущие показания каналов</summary>
