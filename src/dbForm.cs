@@ -18,9 +18,10 @@ namespace Konfigurator
             "serial VARCHAR(40), version VARCHAR(40), id_pribor INT, port VARCHAR(255), address INT, " +
             "baudrate INT, parity VARCHAR(10), stopbits VARCHAR(10), time DATETIME)";
 
+        // pribor.id: просто id в ORDER BY взял бы псевдоним ID (id_pribor)
         private const string Select = "SELECT id AS `№`, serial AS `Серийный номер`, version AS `Версия ПО`, id_pribor AS ID, " +
             "port AS `Порт`, address AS `Адрес`, baudrate AS `Скорость`, parity AS `Чётность`, stopbits AS `Стоп-биты`, " +
-            "time AS `Время` FROM pribor ORDER BY id";
+            "time AS `Время` FROM pribor ORDER BY pribor.id";
 
         // Регистры из списка прибора (MonitorStrokaSpisok): 10 слов, tformat.tstring, mfun.R4
         private const ushort RegSerial = 2816;
