@@ -57,6 +57,15 @@ namespace Konfigurator.Tests
             Assert.False(args.OptionExists("port"));
         }
 
+        static int Lit(System.Drawing.Bitmap b, int x0, int x1)
+        {
+            int n = 0;
+            for (int x = x0; x < x1; x++)
+                for (int y = 0; y < b.Height; y++)
+                    if (b.GetPixel(x, y).A != 0) n++;
+            return n;
+        }
+
         [Fact]
         public void Sevseg5_draws_value_with_decimal_point()
         {
@@ -64,10 +73,12 @@ namespace Konfigurator.Tests
             seg.CreateGraphics(12.34, 2);
             Assert.Equal(new byte[] { 4, 3, 2, 1, 0 }, seg.Digits);
             Assert.Equal(253, seg.myBMP.Width);
-            // the dot of the second cell from the right is lit at its lower right corner
-            Assert.NotEqual(0, seg.myBMP.GetPixel(158 + 42, 56).A);
-            seg.CreateGraphics(12.34, 0);
-            Assert.Equal(0, seg.myBMP.GetPixel(158 + 42, 56).A);
+            // the same digits with and without the point: only the cell of the point differs
+            seg.CreateGraphics_int(1234, 2);
+            int withDot = Lit(seg.myBMP, 158, 200), other = Lit(seg.myBMP, 108, 158);
+            seg.CreateGraphics_int(1234, 0);
+            Assert.True(withDot > Lit(seg.myBMP, 158, 200));
+            Assert.Equal(other, Lit(seg.myBMP, 108, 158));
         }
 
         [Fact]
