@@ -177,6 +177,8 @@ namespace Konfigurator
             Control btn = FindTablo(c => c is Button && key.Equals(c.Tag));
             if (btn != null)
                 btn.Enabled = true;
+            if (key == "Ver")                       // группа версии (и кнопка загрузчика) - когда версия прибора прочитана
+                groupBox_Ver.Visible = true;
         }
         #endregion
 
