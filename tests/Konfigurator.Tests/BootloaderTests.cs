@@ -17,17 +17,6 @@ namespace Konfigurator.Tests
         readonly IniBackup ini = new IniBackup();
         public void Dispose() { ini.Dispose(); }
 
-        static bool Until(Func<bool> done)
-        {
-            for (Stopwatch sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 10000; Thread.Sleep(20))
-            {
-                Application.DoEvents();
-                if (done())
-                    return true;
-            }
-            return false;
-        }
-
         static void SetPath(MainForm f, string path)
         {
             typeof(MainForm).GetField("BootLoader_path", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, path);
@@ -45,7 +34,7 @@ namespace Konfigurator.Tests
             Process line = Process.Start(new ProcessStartInfo("socat", $"pty,link={com},raw,echo=0 pty,link={com}.dev,raw,echo=0") { UseShellExecute = false });
             try
             {
-                Assert.True(Until(() => File.Exists(com + ".dev")));
+                Assert.True(Dialogs.Until(() => File.Exists(com + ".dev")));
                 using (MainForm f = new MainForm(new string[0]))
                 {
                     IntPtr h = f.Handle;
@@ -57,13 +46,13 @@ namespace Konfigurator.Tests
                     port.StopBitIndex = 1;
                     port.ParityIndex = 2;
                     f.StartPool();
-                    Assert.True(Until(() => Dialogs.Field<SerialPort>(f, "sp") != null && Dialogs.Field<SerialPort>(f, "sp").IsOpen));
+                    Assert.True(Dialogs.Until(() => Dialogs.Field<SerialPort>(f, "sp") != null && Dialogs.Field<SerialPort>(f, "sp").IsOpen));
 
                     Dialogs.Call(f, "button_startBootloader_Click");
                     Assert.Null(Dialogs.Field<SerialPort>(f, "sp"));      // порт закрыт, пока работает загрузчик
-                    Assert.True(Until(() => File.Exists(Path.Combine(dir, "bootloader-args.txt"))));
+                    Assert.True(Dialogs.Until(() => File.Exists(Path.Combine(dir, "bootloader-args.txt"))));
                     Assert.Equal(com + " 19200 2 E", File.ReadAllText(Path.Combine(dir, "bootloader-args.txt")).Trim());
-                    Assert.True(Until(() => Dialogs.Field<CommandProgress>(f, "Command") == CommandProgress.Pool));   // опрос возобновлён
+                    Assert.True(Dialogs.Until(() => Dialogs.Field<CommandProgress>(f, "Command") == CommandProgress.Pool));   // опрос возобновлён
                     f.StopPool();
                 }
             }

@@ -14,11 +14,6 @@ namespace Konfigurator.Tests
     /// <summary>Выбор прибора через список приборов (меню Вид - Список приборов)</summary>
     public class DeviceChoiceTests
     {
-        static T Get<T>(object o, string name)
-        {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         static void Call(MainForm f, string method, params object[] args)
         {
             typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args);
@@ -27,7 +22,7 @@ namespace Konfigurator.Tests
         /// <summary>Как меню: InitGuide; в показанном списке (уже в его цикле сообщений) выделяется прибор и нажимается OK</summary>
         static void Choose(MainForm f, ttype_pribor type)
         {
-            Guide.Guide g = Get<Guide.Guide>(f, "Guide");
+            Guide.Guide g = Dialogs.Field<Guide.Guide>(f, "Guide");
             EventHandler pick = (s, e) =>
             {
                 if (g.Visible)
@@ -45,13 +40,13 @@ namespace Konfigurator.Tests
 
         static List<TabPage> Tabs(MainForm f)
         {
-            return Get<TabControl>(f, "tabControl_Main").TabPages.Cast<TabPage>().ToList();
+            return Dialogs.Field<TabControl>(f, "tabControl_Main").TabPages.Cast<TabPage>().ToList();
         }
 
         /// <summary>Названия строк панели замера в окне</summary>
         static string Readouts(MainForm f)
         {
-            return string.Join(" ", Get<GroupBox>(f, "groupBoxRich").Controls.OfType<RichPanel>().Select(p => p.Name).OrderBy(n => n));
+            return string.Join(" ", Dialogs.Field<GroupBox>(f, "groupBoxRich").Controls.OfType<RichPanel>().Select(p => p.Name).OrderBy(n => n));
         }
 
         static string Readouts(ttype_pribor type)
@@ -68,7 +63,7 @@ namespace Konfigurator.Tests
                 Choose(f, ttype_pribor.SH00);
                 List<TabPage> sh00 = Tabs(f);
                 Assert.Equal(new[] { "Режим", "Порт", "Монитор" }, sh00.Select(t => t.Text));
-                Assert.NotNull(Get<DynamicControls>(f, "DynamicControls"));
+                Assert.NotNull(Dialogs.Field<DynamicControls>(f, "DynamicControls"));
                 Assert.Equal(Readouts(ttype_pribor.SH00), Readouts(f));
                 Assert.Contains("F", Readouts(f));
                 Assert.Contains("Type=SH00", File.ReadAllText(ini.FileName));
@@ -77,7 +72,7 @@ namespace Konfigurator.Tests
                 Assert.Equal(new[] { "Rezhim", "Port", "DiscreteOut", "Calibration", "Monitor" },
                     Tabs(f).Select(t => t.Name.Replace("tabPage_", "")));
                 Assert.Empty(Tabs(f).Intersect(sh00.Take(2)));
-                Assert.Null(Get<DynamicControls>(f, "DynamicControls"));
+                Assert.Null(Dialogs.Field<DynamicControls>(f, "DynamicControls"));
                 Assert.Equal(Readouts(ttype_pribor.tablo), Readouts(f));
                 Assert.Contains("T", Readouts(f));
                 Assert.Contains("Type=tablo", File.ReadAllText(ini.FileName));
@@ -92,8 +87,8 @@ namespace Konfigurator.Tests
             {
                 f.Show();
                 Choose(f, ttype_pribor.SH00);
-                TabPage rezhim = Get<TabControl>(f, "tabControl_Main").SelectedTab;
-                ActiveControl hidden = Get<DynamicControls>(f, "DynamicControls").AllControl.Values
+                TabPage rezhim = Dialogs.Field<TabControl>(f, "tabControl_Main").SelectedTab;
+                ActiveControl hidden = Dialogs.Field<DynamicControls>(f, "DynamicControls").AllControl.Values
                     .First(c => rezhim.Contains(c) && !c.Visible);
                 Call(f, "полныйToolStripMenuItem_Click", f, EventArgs.Empty);
                 Assert.True(hidden.Visible, hidden.labelText);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -43,6 +44,18 @@ namespace Konfigurator.Tests
             try { action(); }
             finally { t.Dispose(); }
             return shown;
+        }
+
+        /// <summary>Ждёт условия до 10 с, обрабатывая сообщения окон</summary>
+        public static bool Until(Func<bool> done)
+        {
+            for (Stopwatch sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 10000; System.Threading.Thread.Sleep(20))
+            {
+                Application.DoEvents();
+                if (done())
+                    return true;
+            }
+            return false;
         }
 
         public static T Field<T>(object o, string name)

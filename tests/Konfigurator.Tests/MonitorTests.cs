@@ -28,19 +28,8 @@ namespace Konfigurator.Tests
 
         public MonitorTests()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "stubs/Device/Device.csproj")))
-                root = Path.GetDirectoryName(root);
-            string dll = Path.Combine(root, "stubs/Device/bin/Debug/net10.0/Device.dll");
-            if (!File.Exists(dll))
-                Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(root, "stubs/Device/Device.csproj") + "\"") { UseShellExecute = false }).WaitForExit();
-            string regs = Path.GetTempFileName();
-            File.WriteAllLines(regs, Regs.Select(r => r.Key + " " + r.Value).Concat(new[] { "c0 1" }));
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            device = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --tcp {port} --unit 1={regs}") { UseShellExecute = false, RedirectStandardOutput = true });
+            int port;
+            device = DeviceFixture.Start(string.Join("\n", Regs.Select(r => r.Key + " " + r.Value).Concat(new[] { "c0 1" })), out port);
             for (int i = 0; master == null && i < 100; i++)
                 try { master = new Master("127.0.0.1", (ushort)port) { Timeout = 300 }; } catch (Exception) { Thread.Sleep(100); }
             File.Delete(Path.Combine(Application.StartupPath, "monitor_SH.xml"));

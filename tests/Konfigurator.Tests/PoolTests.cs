@@ -22,6 +22,13 @@ namespace Konfigurator.Tests
 
         public DeviceFixture()
         {
+            // табло: измерение 1234, точка 2, температура 25; адрес порта 1 = 7
+            device = Start("16 1234\n17 2\n9 25\n2048 7\n2049 0\n", out Port);
+        }
+
+        /// <summary>Стенд-прибор stubs/Device на свободном порту TCP, адрес 1, регистры из текста</summary>
+        public static Process Start(string registers, out int port)
+        {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "stubs/Device/Device.csproj")))
                 root = Path.GetDirectoryName(root);
@@ -29,14 +36,14 @@ namespace Konfigurator.Tests
             if (!File.Exists(dll))
                 Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(root, "stubs/Device/Device.csproj") + "\"") { UseShellExecute = false }).WaitForExit();
             string regs = Path.GetTempFileName();
-            // табло: измерение 1234, точка 2, температура 25; адрес порта 1 = 7
-            File.WriteAllText(regs, "16 1234\n17 2\n9 25\n2048 7\n2049 0\n");
-            Port = FreePort();
-            device = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --tcp {Port} --unit 1={regs}") { UseShellExecute = false, RedirectStandardOutput = true });
+            File.WriteAllText(regs, registers);
+            port = FreePort();
+            Process device = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --tcp {port} --unit 1={regs}") { UseShellExecute = false, RedirectStandardOutput = true });
             device.OutputDataReceived += (s, e) => { };
             device.BeginOutputReadLine();
             for (int i = 0; i < 100; i++, Thread.Sleep(100))
-                try { new TcpClient("127.0.0.1", Port).Close(); break; } catch (SocketException) { }
+                try { new TcpClient("127.0.0.1", port).Close(); break; } catch (SocketException) { }
+            return device;
         }
 
         public static int FreePort()
@@ -63,25 +70,9 @@ namespace Konfigurator.Tests
         readonly DeviceFixture dev;
         public PoolTests(DeviceFixture dev) { this.dev = dev; }
 
-        static T Get<T>(object o, string name)
-        {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         static void Set(object o, string name, object value)
         {
             typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
-        }
-
-        static bool Until(Func<bool> done)
-        {
-            for (Stopwatch sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 10000; Thread.Sleep(20))
-            {
-                Application.DoEvents();
-                if (done())
-                    return true;
-            }
-            return false;
         }
 
         /// <summary>Главное окно, настроенное на табло по Ethernet</summary>
@@ -89,7 +80,7 @@ namespace Konfigurator.Tests
         {
             MainForm f = new MainForm(new string[0]);
             IntPtr h = f.Handle;
-            GlobalSetting s = Get<GlobalSetting>(f, "Setting");
+            GlobalSetting s = Dialogs.Field<GlobalSetting>(f, "Setting");
             s.TypePribor = ttype_pribor.tablo;
             s.PortConfig.EthernetConnect = true;
             s.PortConfig.IP = "127.0.0.1";
@@ -116,8 +107,8 @@ namespace Konfigurator.Tests
             using (MainForm f = Form(dev.Port))
             {
                 f.StartPool();
-                List<RichPanel> panels = Get<List<RichPanel>>(f, "AllRichPanel");
-                Assert.True(Until(() => Shown(panels[0]) == "12.34"), Shown(panels[0]));
+                List<RichPanel> panels = Dialogs.Field<List<RichPanel>>(f, "AllRichPanel");
+                Assert.True(Dialogs.Until(() => Shown(panels[0]) == "12.34"), Shown(panels[0]));
                 Assert.Equal("25", Shown(panels[1]));
                 f.StopPool();
             }
@@ -128,19 +119,19 @@ namespace Konfigurator.Tests
         {
             using (MainForm f = Form(dev.Port))
             {
-                Dictionary<string, Parameter> p = Get<Dictionary<string, Parameter>>(f, "parameters");
+                Dictionary<string, Parameter> p = Dialogs.Field<Dictionary<string, Parameter>>(f, "parameters");
                 typeof(MainForm).GetMethod("button_Load_All_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-                Assert.True(Until(() => Get<bool>(f, "config_reading")));
+                Assert.True(Dialogs.Until(() => Dialogs.Field<bool>(f, "config_reading")));
                 Assert.Equal(7, p["INT_Ad"].OneUInt01);
-                Assert.True(Get<Button>(f, "button_Save_All").Enabled);
+                Assert.True(Dialogs.Field<Button>(f, "button_Save_All").Enabled);
 
                 p["INT_bd"].OneUInt01 = 5;
-                List<MainForm.ReadWriteCommand> list = Get<List<MainForm.ReadWriteCommand>>(f, "ReadWriteCommandList");
+                List<MainForm.ReadWriteCommand> list = Dialogs.Field<List<MainForm.ReadWriteCommand>>(f, "ReadWriteCommandList");
                 lock (list)
                     list.Add(new MainForm.ReadWriteCommand("INT_bd", "INT_bd", command.Write));
                 Master m = new Master("127.0.0.1", (ushort)dev.Port);
                 short[] v = null;
-                Assert.True(Until(() => m.ReadHoldingRegisterFlagShort(1, 1, 2049, 1, ref v) && v[0] == 5));
+                Assert.True(Dialogs.Until(() => m.ReadHoldingRegisterFlagShort(1, 1, 2049, 1, ref v) && v[0] == 5));
                 m.Dispose();
             }
         }
@@ -153,8 +144,8 @@ namespace Konfigurator.Tests
             using (MainForm f = Form(((IPEndPoint)silent.LocalEndpoint).Port))
             {
                 f.StartPool();
-                ToolStripStatusLabel status = Get<ToolStripStatusLabel>(f, "tool_statusStrip");
-                Assert.True(Until(() => status.Text.Contains("таймаут")), status.Text);
+                ToolStripStatusLabel status = Dialogs.Field<ToolStripStatusLabel>(f, "tool_statusStrip");
+                Assert.True(Dialogs.Until(() => status.Text.Contains("таймаут")), status.Text);
                 f.StopPool();
                 Assert.Equal("Опрос остановлен", status.Text);
             }

@@ -31,11 +31,6 @@ namespace Konfigurator.Tests
     /// <summary>Запуск программы: главное окно, настройки в Konfigurator.ini, ключ /back</summary>
     public class StartTests
     {
-        static T Get<T>(object o, string name)
-        {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         static object Call(MainForm f, string method)
         {
             return typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
@@ -49,18 +44,18 @@ namespace Konfigurator.Tests
             {
                 string[] tabs = { "Rezhim", "Port", "DiscreteOut", "AnalogOut", "DateTime", "Calibration", "Monitor" };
                 Assert.Equal(new[] { "Режим", "Порт", "Дискретные выходы", "Аналоговые выходы", "Дата/время", "Калибровка", "Монитор" },
-                    tabs.Select(t => Get<TabPage>(f, "tabPage_" + t).Text));
-                Assert.All(tabs, t => Assert.True(Get<TabPage>(f, "tabPage_" + t).HasChildren, t));
-                Assert.Contains(Get<TabPage>(f, "tabPage_Monitor"), Get<TabControl>(f, "tabControl_Main").TabPages.Cast<TabPage>());
+                    tabs.Select(t => Dialogs.Field<TabPage>(f, "tabPage_" + t).Text));
+                Assert.All(tabs, t => Assert.True(Dialogs.Field<TabPage>(f, "tabPage_" + t).HasChildren, t));
+                Assert.Contains(Dialogs.Field<TabPage>(f, "tabPage_Monitor"), Dialogs.Field<TabControl>(f, "tabControl_Main").TabPages.Cast<TabPage>());
 
-                MenuStrip menu = Get<MenuStrip>(f, "menuStrip1");
+                MenuStrip menu = Dialogs.Field<MenuStrip>(f, "menuStrip1");
                 Assert.Equal(new[] { "Вид", "Помощь", "Выход" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
                 ToolStripMenuItem vid = (ToolStripMenuItem)menu.Items[0];
                 Assert.Equal(new[] { "Стандартный", "Расширенный", "Полный", "", "Список приборов...", "База данных...", "",
                     "Сменить пароль", "Добавить пользователя", "Удалить пользователя" },
                     vid.DropDownItems.Cast<ToolStripItem>().Select(i => i is ToolStripSeparator ? "" : i.Text));
                 Assert.Equal("Справка", ((ToolStripMenuItem)menu.Items[1]).DropDownItems[0].Text);
-                Assert.True(Get<Panel>(f, "panelLeft").Contains(Get<Panel>(f, "panelConfig")));
+                Assert.True(Dialogs.Field<Panel>(f, "panelLeft").Contains(Dialogs.Field<Panel>(f, "panelConfig")));
             }
         }
 
@@ -71,14 +66,14 @@ namespace Konfigurator.Tests
             {
                 using (MainForm f = new MainForm(new string[0]))
                 {
-                    PortConfig port = Get<GlobalSetting>(f, "Setting").PortConfig;
+                    PortConfig port = Dialogs.Field<GlobalSetting>(f, "Setting").PortConfig;
                     port.ComPortText = "COM7";
                     port.AddressPribor = 17;
                     Call(f, "Update_INI_file");
                 }
                 using (MainForm f = new MainForm(new string[0]))
                 {
-                    PortConfig port = Get<GlobalSetting>(f, "Setting").PortConfig;
+                    PortConfig port = Dialogs.Field<GlobalSetting>(f, "Setting").PortConfig;
                     Assert.Equal("COM7", port.ComPortText);
                     Assert.Equal(17, port.AddressPribor);
                 }

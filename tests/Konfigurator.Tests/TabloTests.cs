@@ -21,11 +21,6 @@ namespace Konfigurator.Tests
         readonly IniBackup ini = new IniBackup();
         public void Dispose() { ini.Dispose(); }
 
-        static T Get<T>(object o, string name)
-        {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         static void Call(MainForm f, string method, object sender)
         {
             typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { sender, EventArgs.Empty });
@@ -40,13 +35,13 @@ namespace Konfigurator.Tests
             foreach (var e in extra ?? new Dictionary<string, Parameter>())
                 p[e.Key] = e.Value;
             typeof(MainForm).GetField("parameters", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, p);
-            Get<List<MainForm.ReadWriteCommand>>(f, "ReadWriteCommandList").Clear();
+            Dialogs.Field<List<MainForm.ReadWriteCommand>>(f, "ReadWriteCommandList").Clear();
             return f;
         }
 
         static List<string> Queue(MainForm f)
         {
-            return Get<List<MainForm.ReadWriteCommand>>(f, "ReadWriteCommandList").Select(c => c.Command + " " + c.KeyParam).ToList();
+            return Dialogs.Field<List<MainForm.ReadWriteCommand>>(f, "ReadWriteCommandList").Select(c => c.Command + " " + c.KeyParam).ToList();
         }
 
         static bool Same(Image a, Bitmap b)
@@ -66,20 +61,20 @@ namespace Konfigurator.Tests
         {
             using (MainForm f = Form(ttype_pribor.tablo))
             {
-                Dictionary<string, Parameter> p = Get<Dictionary<string, Parameter>>(f, "parameters");
+                Dictionary<string, Parameter> p = Dialogs.Field<Dictionary<string, Parameter>>(f, "parameters");
                 foreach (int pos in new[] { 1, 2, 3, 4, 0 })
                 {
-                    Get<RadioButton>(f, "rb_dot" + pos).Checked = true;
-                    Assert.Equal(pos.ToString(), Get<TextBox>(f, "tb_dt").Text);
+                    Dialogs.Field<RadioButton>(f, "rb_dot" + pos).Checked = true;
+                    Assert.Equal(pos.ToString(), Dialogs.Field<TextBox>(f, "tb_dt").Text);
                     Assert.Equal(pos, p["dt"].OneUInt01);
                     sevseg s = new sevseg();
                     s.CreateGraphics_int(1234, (byte)pos);
-                    Assert.True(Same(Get<PictureBox>(f, "pbTablo_sevseg").Image, s.myBMP), "preview " + pos);
+                    Assert.True(Same(Dialogs.Field<PictureBox>(f, "pbTablo_sevseg").Image, s.myBMP), "preview " + pos);
                 }
                 // прочитанная позиция точки выбирает свою кнопку
                 p["dt"].OneUInt01 = 3;
                 typeof(MainForm).GetMethod("ShowParameter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { "dt" });
-                Assert.True(Get<RadioButton>(f, "rb_dot3").Checked);
+                Assert.True(Dialogs.Field<RadioButton>(f, "rb_dot3").Checked);
             }
         }
 
@@ -88,11 +83,11 @@ namespace Konfigurator.Tests
         {
             using (MainForm f = Form(ttype_pribor.tablo_time))
             {
-                Get<ComboBox>(f, "comboBox_SAVE_TIMENOW").SelectedIndex = 1;
+                Dialogs.Field<ComboBox>(f, "comboBox_SAVE_TIMENOW").SelectedIndex = 1;
                 DateTime now = DateTime.Now;
-                Call(f, "btn_Write_Click", Get<Button>(f, "button_SAVE_TIME"));
+                Call(f, "btn_Write_Click", Dialogs.Field<Button>(f, "button_SAVE_TIME"));
                 Assert.Equal(new[] { "Write SAVE_TIME" }, Queue(f));
-                short[] w = Get<Dictionary<string, Parameter>>(f, "parameters")["SAVE_TIME"].Int01;
+                short[] w = Dialogs.Field<Dictionary<string, Parameter>>(f, "parameters")["SAVE_TIME"].Int01;
                 TimeSpan written = new TimeSpan(w[0], w[1], w[2]);
                 Assert.True(Math.Abs((written - now.TimeOfDay).TotalSeconds) < 2, written + " / " + now.TimeOfDay);
             }
@@ -105,10 +100,10 @@ namespace Konfigurator.Tests
             using (MainForm f = Form(ttype_pribor.tablo_time, dni))
             {
                 foreach (string day in new[] { "checkBox7", "checkBox2", "checkBox4" })     // Пн, Чт, Вс
-                    Get<CheckBox>(f, day).Checked = true;
-                Call(f, "btn_Write_Click", Get<Button>(f, "button_dni"));
-                Assert.Equal(1 + 8 + 64, Get<CheckPanel>(f, "checkPanel_dni").SelectedIndex);
-                Assert.Equal(1 + 8 + 64, Get<Dictionary<string, Parameter>>(f, "parameters")["dni"].OneUInt01);
+                    Dialogs.Field<CheckBox>(f, day).Checked = true;
+                Call(f, "btn_Write_Click", Dialogs.Field<Button>(f, "button_dni"));
+                Assert.Equal(1 + 8 + 64, Dialogs.Field<CheckPanel>(f, "checkPanel_dni").SelectedIndex);
+                Assert.Equal(1 + 8 + 64, Dialogs.Field<Dictionary<string, Parameter>>(f, "parameters")["dni"].OneUInt01);
                 Assert.Equal(new[] { "Write dni" }, Queue(f));
             }
         }
@@ -120,13 +115,13 @@ namespace Konfigurator.Tests
             var extra = new[] { "I100", "U100", "A1_0" }.ToDictionary(k => k, k => sw[k]);
             using (MainForm f = Form(ttype_pribor.tablo, extra))
             {
-                Assert.False(Get<CheckBox>(f, "checkBox_BLOCK_CALIBRATION").Checked);
+                Assert.False(Dialogs.Field<CheckBox>(f, "checkBox_BLOCK_CALIBRATION").Checked);
                 foreach (string h in new[] { "btn_CALIB_CLBI_Click", "btn_CALIB_CLBU_Click", "button_CLB0_tablo_Click", "button_CLB100_tablo_Click" })
-                    Call(f, h, Get<Button>(f, "btn_CALIB_CLBI"));
-                Call(f, "btn_Write_Click", Get<Button>(f, "btn_Write_A1_0"));
-                Get<NumericUpDown>(f, "numericUpDown_A1_0").Value = 5;
+                    Call(f, h, Dialogs.Field<Button>(f, "btn_CALIB_CLBI"));
+                Call(f, "btn_Write_Click", Dialogs.Field<Button>(f, "btn_Write_A1_0"));
+                Dialogs.Field<NumericUpDown>(f, "numericUpDown_A1_0").Value = 5;
                 Assert.Empty(Queue(f));
-                Assert.False(Get<Button>(f, "button_CLB100_tablo").Enabled);
+                Assert.False(Dialogs.Field<Button>(f, "button_CLB100_tablo").Enabled);
             }
         }
 
@@ -135,16 +130,16 @@ namespace Konfigurator.Tests
         {
             using (MainForm f = Form(ttype_pribor.tablo))
             {
-                Get<CheckBox>(f, "checkBox_BLOCK_CALIBRATION").Checked = true;
-                Assert.True(Get<Button>(f, "button_CLB100_tablo").Enabled);
-                Call(f, "button_CLB100_tablo_Click", Get<Button>(f, "button_CLB100_tablo"));
+                Dialogs.Field<CheckBox>(f, "checkBox_BLOCK_CALIBRATION").Checked = true;
+                Assert.True(Dialogs.Field<Button>(f, "button_CLB100_tablo").Enabled);
+                Call(f, "button_CLB100_tablo_Click", Dialogs.Field<Button>(f, "button_CLB100_tablo"));
                 Assert.Equal(new[] { "Write CLB100", "Read CLB100read" }, Queue(f));
-                Dictionary<string, Parameter> p = Get<Dictionary<string, Parameter>>(f, "parameters");
+                Dictionary<string, Parameter> p = Dialogs.Field<Dictionary<string, Parameter>>(f, "parameters");
                 Assert.Equal("100", p["CLB100"].OneFloatString1032);
                 // ответ прибора - в поле верхнего значения
                 p["CLB100read"].OneFloatString1032 = "12345";
                 typeof(MainForm).GetMethod("ShowParameter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { "CLB100read" });
-                Assert.Equal("12345", Get<TextBox>(f, "textBox_CLB100").Text);
+                Assert.Equal("12345", Dialogs.Field<TextBox>(f, "textBox_CLB100").Text);
             }
         }
     }
