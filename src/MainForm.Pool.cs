@@ -427,35 +427,8 @@ namespace Konfigurator
                 pool_error = 253;
                 return PoolAnswer(false);
             }
-            bool ok;
-            ushort st = (ushort)start, n = (ushort)count;
-            if (f == mfun.R1 || f == mfun.R2)
-            {
-                bool[] bits = null;
-                if (pool_eth)
-                    ok = f == mfun.R1 ? MBmaster.ReadCoilsFlag(pool_id++, pool_address, st, n, ref bits)
-                                      : MBmaster.ReadDiscreteInputsFlag(pool_id++, pool_address, st, n, ref bits);
-                else
-                    ok = f == mfun.R1 ? mb.SendFc1(pool_address, st, n, ref bits) : mb.SendFc2(pool_address, st, n, ref bits);
-                if (ok)
-                {
-                    values = new short[packed ? (count + 15) / 16 : count];
-                    for (int i = 0; i < count; i++)
-                        if (bits[i])
-                        {
-                            if (packed)     // байт k ответа - старший (k чётное) или младший байт слова k/2
-                                values[i / 16] |= (short)(1 << ((i / 8) % 2 == 0 ? 8 + i % 8 : i % 8));
-                            else
-                                values[i] = 1;
-                        }
-                }
-            }
-            else if (pool_eth)
-                ok = f == mfun.R3 ? MBmaster.ReadHoldingRegisterFlagShort(pool_id++, pool_address, st, n, ref values)
-                                  : MBmaster.ReadInputRegisterFlagShort(pool_id++, pool_address, st, n, ref values);
-            else
-                ok = f == mfun.R3 ? mb.SendFc3(pool_address, st, n, ref values) : mb.SendFc4(pool_address, st, n, ref values);
-            return PoolAnswer(ok);
+            values = MediaMonitor.ReadRegisters(mb, pool_eth ? MBmaster : null, pool_id++, pool_address, f, (ushort)start, (ushort)count, packed);
+            return PoolAnswer(values != null);
         }
 
         /// <summary>Запись слов функцией 16</summary>

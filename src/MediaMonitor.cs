@@ -289,41 +289,44 @@ namespace Konfigurator
         /// </summary>
         private short[] Read(modbus mb, Master master, MonitorStroka s)
         {
-            byte unit = (byte)s.Address;
-            ushort start = (ushort)s.Register;
-            ushort count = (ushort)s.Quantity;
-            short[] values = new short[s.Quantity];
-            bool[] bits = new bool[s.Quantity];
-            bool ok;
-            PollId++;
-            switch (s.Function)
-            {
-                case mfun.R1:
-                    ok = master != null ? master.ReadCoilsFlag(PollId, unit, start, count, ref bits) : mb.SendFc1(unit, start, count, ref bits);
-                    return ok ? BitsToWords(bits) : null;
-                case mfun.R2:
-                    ok = master != null ? master.ReadDiscreteInputsFlag(PollId, unit, start, count, ref bits) : mb.SendFc2(unit, start, count, ref bits);
-                    return ok ? BitsToWords(bits) : null;
-                case mfun.R3:
-                    ok = master != null ? master.ReadHoldingRegisterFlagShort(PollId, unit, start, count, ref values) : mb.SendFc3(unit, start, count, ref values);
-                    return ok ? values : null;
-                case mfun.R4:
-                    ok = master != null ? master.ReadInputRegisterFlagShort(PollId, unit, start, count, ref values) : mb.SendFc4(unit, start, count, ref values);
-                    return ok ? values : null;
-            }
-            return null;
+            return ReadRegisters(mb, master, ++PollId, (byte)s.Address, s.Function, (ushort)s.Register, (ushort)s.Quantity, true);
         }
 
         /// <summary>
-        /// Флаги в слова так, чтобы MyValue.GetBytes дал байты как в ответе прибора (бит 0 - первый флаг)
+        /// Чтение функцией f (R1, R2, R3, прочее - функция 4) через Modbus TCP (master) или RTU (mb); null - нет ответа.
+        /// Флаги (функции 1, 2): packed - упакованы в слова так, чтобы MyValue.GetBytes дал байты как в ответе
+        /// прибора (бит 0 - первый флаг), иначе по слову 0/1 на флаг
         /// </summary>
-        private static short[] BitsToWords(bool[] bits)
+        internal static short[] ReadRegisters(modbus mb, Master master, ushort id, byte unit, mfun f, ushort start, ushort count, bool packed)
         {
-            short[] words = new short[(bits.Length + 15) / 16];
-            for (int i = 0; i < bits.Length; i++)
-                if (bits[i])
-                    words[i / 16] |= (short)(1 << ((i / 8) % 2 == 0 ? 8 : 0) + i % 8);
-            return words;
+            short[] values = new short[count];
+            bool[] bits = new bool[count];
+            bool ok;
+            switch (f)
+            {
+                case mfun.R1:
+                case mfun.R2:
+                    if (f == mfun.R1)
+                        ok = master != null ? master.ReadCoilsFlag(id, unit, start, count, ref bits) : mb.SendFc1(unit, start, count, ref bits);
+                    else
+                        ok = master != null ? master.ReadDiscreteInputsFlag(id, unit, start, count, ref bits) : mb.SendFc2(unit, start, count, ref bits);
+                    if (!ok)
+                        return null;
+                    short[] words = new short[packed ? (count + 15) / 16 : count];
+                    for (int i = 0; i < count; i++)
+                        if (bits[i])
+                            if (packed)
+                                words[i / 16] |= (short)(1 << ((i / 8) % 2 == 0 ? 8 : 0) + i % 8);
+                            else
+                                words[i] = 1;
+                    return words;
+                case mfun.R3:
+                    ok = master != null ? master.ReadHoldingRegisterFlagShort(id, unit, start, count, ref values) : mb.SendFc3(unit, start, count, ref values);
+                    return ok ? values : null;
+                default:
+                    ok = master != null ? master.ReadInputRegisterFlagShort(id, unit, start, count, ref values) : mb.SendFc4(unit, start, count, ref values);
+                    return ok ? values : null;
+            }
         }
 
         private void ShowValue(MonitorStroka s, string text, DateTime time)
