@@ -113,8 +113,14 @@ namespace Konfigurator.UserControls
         protected void OnValueChanged()
         {
             if (busy) return;
-            if (valChanged != null) valChanged(this, EventArgs.Empty);
+            OnValChanged();
             if (EventValueChanged != null) EventValueChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>Значение val изменилось (для привязки "val")</summary>
+        protected void OnValChanged()
+        {
+            if (valChanged != null) valChanged(this, EventArgs.Empty);
         }
     }
 }

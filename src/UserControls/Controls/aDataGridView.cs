@@ -15,7 +15,6 @@ namespace Konfigurator.UserControls
         protected List<ItemList> items = new List<ItemList>();
         private short[] _val = new short[0];
 
-        public event EventHandler valChanged;
 
         public aDataGridView(string tag, string labelText, ttype_pribor type, bool labelVisible, bool readOnly, ControlPadding padding, List<ItemList> privateEnums, ViewMode visible = ViewMode.All)
             : this(tag, labelText, ProtocolForGrid.IEC104, type, labelVisible, readOnly, padding, privateEnums, visible)
@@ -85,7 +84,7 @@ namespace Konfigurator.UserControls
                 for (int i = 0; i < _val.Length; i++)
                     grid.Rows.Add((i + 1).ToString(), CellValue(_val[i]));
                 grid.CellValueChanged += grid_CellValueChanged;
-                if (valChanged != null) valChanged(this, EventArgs.Empty);
+                OnValChanged();
             }
         }
 
@@ -102,7 +101,7 @@ namespace Konfigurator.UserControls
             ItemList item = items.Find(x => x.Title == (grid[1, e.RowIndex].Value as string));
             _val = (short[])_val.Clone();
             _val[e.RowIndex] = (short)((item != null) ? item.Value : 0);
-            if (valChanged != null) valChanged(this, EventArgs.Empty);
+            OnValChanged();
         }
     }
 }

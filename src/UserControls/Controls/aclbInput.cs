@@ -21,7 +21,6 @@ namespace Konfigurator.UserControls
         private string format;
         private string _val = "", _valR = "";
 
-        public event EventHandler valChanged;
         public event EventHandler valRChanged;
         public event EventHandler EventClbClick;
 
@@ -97,7 +96,7 @@ namespace Konfigurator.UserControls
                 if (_val == (value ?? ""))
                     return;
                 _val = value ?? "";
-                if (valChanged != null) valChanged(this, EventArgs.Empty);
+                OnValChanged();
             }
         }
 

@@ -90,12 +90,11 @@ namespace Konfigurator.UserControls
     /// <summary>Калибровка аналогового выхода, значения с плавающей точкой через "; "</summary>
     public class aclbOutput : aclbOutputBase
     {
-        public event EventHandler valChanged;
 
         public aclbOutput(string tag, string label, ControlPadding labelStyle, List<ItemClb> privateEnums, ViewMode visible = ViewMode.All)
             : base(tag, label, labelStyle, privateEnums, visible, 3, -100000, 100000)
         {
-            foreach (NumericUpDown n in inputs) n.ValueChanged += delegate { if (valChanged != null) valChanged(this, EventArgs.Empty); };
+            foreach (NumericUpDown n in inputs) n.ValueChanged += delegate { OnValChanged(); };
         }
 
         public string val
@@ -118,12 +117,11 @@ namespace Konfigurator.UserControls
     /// <summary>Калибровка аналогового выхода, целые слова</summary>
     public class aclbOutputSH : aclbOutputBase
     {
-        public event EventHandler valChanged;
 
         public aclbOutputSH(string tag, string label, ControlPadding labelStyle, List<ItemClb> privateEnums, ViewMode visible = ViewMode.All)
             : base(tag, label, labelStyle, privateEnums, visible, 0, short.MinValue, short.MaxValue)
         {
-            foreach (NumericUpDown n in inputs) n.ValueChanged += delegate { if (valChanged != null) valChanged(this, EventArgs.Empty); };
+            foreach (NumericUpDown n in inputs) n.ValueChanged += delegate { OnValChanged(); };
         }
 
         public short[] val
