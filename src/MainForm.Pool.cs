@@ -416,6 +416,8 @@ namespace Konfigurator
         #endregion
 
         #region Обмен Modbus
+        const int MaxRead = 125, MaxWrite = 123;    // регистров в одном запросе Modbus: чтение (3, 4), запись (16)
+
         /// <summary>Чтение: R3 - функция 3, R1/R2 - флаги функциями 1/2 (packed: байтами, как в ответе,
         /// иначе по флагу на слово), остальное - функция 4</summary>
         bool PoolRead(mfun f, int start, int count, bool packed, out short[] values)
@@ -427,11 +429,22 @@ namespace Konfigurator
                 pool_error = 253;
                 return PoolAnswer(false);
             }
-            values = MediaMonitor.ReadRegisters(mb, pool_eth ? MBmaster : null, pool_id++, pool_address, f, (ushort)start, (ushort)count, packed);
-            return PoolAnswer(values != null);
+            // ключ длиннее одного запроса (массивы МЭК) читается частями
+            List<short> all = new List<short>();
+            int i = 0;
+            do
+            {
+                short[] part = MediaMonitor.ReadRegisters(mb, pool_eth ? MBmaster : null, pool_id++, pool_address, f, (ushort)(start + i), (ushort)Math.Min(MaxRead, count - i), packed);
+                if (part == null)
+                    return PoolAnswer(false);
+                all.AddRange(part);
+                i += MaxRead;
+            } while (i < count);
+            values = all.ToArray();
+            return PoolAnswer(true);
         }
 
-        /// <summary>Запись слов функцией 16</summary>
+        /// <summary>Запись слов функцией 16 (частями, если слов больше, чем в одном запросе)</summary>
         bool PoolWrite(int start, short[] words)
         {
             pool_error = 0;
@@ -440,8 +453,16 @@ namespace Konfigurator
                 pool_error = 253;
                 return PoolAnswer(false);
             }
-            return PoolAnswer(pool_eth ? MBmaster.WriteMultipleRegisterFlag(pool_id++, pool_address, (ushort)start, words)
-                                       : mb.SendFc16(pool_address, (ushort)start, (ushort)words.Length, words));
+            int i = 0;
+            do
+            {
+                short[] part = words.Skip(i).Take(MaxWrite).ToArray();
+                if (!PoolAnswer(pool_eth ? MBmaster.WriteMultipleRegisterFlag(pool_id++, pool_address, (ushort)(start + i), part)
+                                         : mb.SendFc16(pool_address, (ushort)(start + i), (ushort)part.Length, part)))
+                    return false;
+                i += MaxWrite;
+            } while (i < words.Length);
+            return true;
         }
 
         /// <summary>Итог обмена: светодиод, строка состояния, сторож связи</summary>
@@ -669,7 +690,9 @@ namespace Konfigurator
             {
                 DynamicControls.AllControlReadValue(true);
                 DynamicControls.SetAllControlEnabled(this, true);
-                DynamicControls.DoUpdateAllControlsAndGroups(this, EventArgs.Empty);
+                // прочитанное значение, как выбор пользователя: группы, что зависят от элемента, следуют за ним
+                foreach (var control in DynamicControls.AllControl.Values.ToList())
+                    DynamicControls.DoUpdateAllControlsAndGroups(control, EventArgs.Empty);
             }
             if (!ok || !config)
                 return;

@@ -74,8 +74,11 @@ namespace Konfigurator
 
             if (Command != CommandProgress.Stop)
                 StopPool();
+            ClearTablo();
             lock (ReadWriteCommandList)
                 ReadWriteCommandList.Clear();
+            config_reading = false;     // «Записать всё» - после «Прочитать всё» этого прибора
+            button_Save_All.Enabled = false;
 
             SuspendLayout();
             tabControl_Main.TabPages.Clear();

@@ -180,6 +180,25 @@ namespace Konfigurator
             if (key == "Ver")                       // группа версии (и кнопка загрузчика) - когда версия прибора прочитана
                 groupBox_Ver.Visible = true;
         }
+
+        /// <summary>Смена прибора: поля фиксированных вкладок не показывают прочитанного у прежнего прибора, их кнопки записи ждут чтения</summary>
+        private void ClearTablo()
+        {
+            foreach (string key in parameters.Keys)
+            {
+                switch (TabloInput(key))
+                {
+                    case TextBox t: t.Text = ""; break;
+                    case ComboBox cb: cb.SelectedIndex = -1; break;
+                    case CheckBox ch: ch.Checked = false; break;
+                    case NumericUpDown n: n.Value = n.Minimum; break;
+                }
+                Control btn = FindTablo(c => c is Button && key.Equals(c.Tag));
+                if (btn != null)
+                    btn.Enabled = false;    // до чтения нового прибора, как при запуске
+            }
+            groupBox_Ver.Visible = false;
+        }
         #endregion
 
         #region Десятичная точка, тип шкалы, серийный номер

@@ -22,8 +22,8 @@ namespace Konfigurator.Tests
 
         public DeviceFixture()
         {
-            // табло: измерение 1234, точка 2, температура 25; адрес порта 1 = 7
-            device = Start("16 1234\n17 2\n9 25\n2048 7\n2049 0\n", out Port);
+            // табло: измерение 1234, точка 2, температура 25; адрес порта 1 = 7; массив МЭК101 Е900ЭЛ: первое и последнее слово
+            device = Start("16 1234\n17 2\n9 25\n2048 7\n2049 0\n8464 11\n8721 22\n", out Port);
         }
 
         /// <summary>Стенд-прибор stubs/Device на свободном порту TCP, адрес 1, регистры из текста</summary>
@@ -70,30 +70,34 @@ namespace Konfigurator.Tests
         readonly DeviceFixture dev;
         public PoolTests(DeviceFixture dev) { this.dev = dev; }
 
-        static void Set(object o, string name, object value)
-        {
-            typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
-        }
-
-        /// <summary>Главное окно, настроенное на табло по Ethernet</summary>
-        static MainForm Form(int port, byte address = 1)
+        /// <summary>Главное окно по Ethernet с прибором, выбранным как в программе: Setting.TypePribor, затем InitDevice</summary>
+        static MainForm Form(int port, ttype_pribor type = ttype_pribor.tablo)
         {
             MainForm f = new MainForm(new string[0]);
             IntPtr h = f.Handle;
             GlobalSetting s = Dialogs.Field<GlobalSetting>(f, "Setting");
-            s.TypePribor = ttype_pribor.tablo;
             s.PortConfig.EthernetConnect = true;
             s.PortConfig.IP = "127.0.0.1";
             s.PortConfig.PortTCP = (ushort)port;
-            s.PortConfig.AddressPribor = address;
+            s.PortConfig.AddressPribor = 1;
             s.PortConfig.Timeout = 300;
-            Set(f, "AllRichPanel", new PanelConfig(ttype_pribor.tablo, 0).RichTextList.Select(i => new RichPanel(i)).ToList());
-            Set(f, "parameters", new Dictionary<string, Parameter>
-            {
-                { "INT_Ad", new Parameter(2048, 1, mfun.R3, register.RW) },
-                { "INT_bd", new Parameter(2049, 1, mfun.R3, register.RW) },
-            });
+            Choose(f, type);
             return f;
+        }
+
+        static void Choose(MainForm f, ttype_pribor type)
+        {
+            Dialogs.Field<GlobalSetting>(f, "Setting").TypePribor = type;
+            typeof(MainForm).GetMethod("InitDevice", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+        }
+
+        static short[] Registers(int port, ushort start, ushort count)
+        {
+            Master m = new Master("127.0.0.1", (ushort)port);
+            short[] v = null;
+            bool ok = m.ReadHoldingRegisterFlagShort(1, 1, start, count, ref v);
+            m.Dispose();
+            return ok ? v : null;
         }
 
         static string Shown(RichPanel p)
@@ -120,7 +124,7 @@ namespace Konfigurator.Tests
             using (MainForm f = Form(dev.Port))
             {
                 Dictionary<string, Parameter> p = Dialogs.Field<Dictionary<string, Parameter>>(f, "parameters");
-                typeof(MainForm).GetMethod("button_Load_All_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                Dialogs.Call(f, "button_Load_All_Click");
                 Assert.True(Dialogs.Until(() => Dialogs.Field<bool>(f, "config_reading")));
                 Assert.Equal(7, p["INT_Ad"].OneUInt01);
                 Assert.True(Dialogs.Field<Button>(f, "button_Save_All").Enabled);
@@ -129,10 +133,50 @@ namespace Konfigurator.Tests
                 List<MainForm.ReadWriteCommand> list = Dialogs.Field<List<MainForm.ReadWriteCommand>>(f, "ReadWriteCommandList");
                 lock (list)
                     list.Add(new MainForm.ReadWriteCommand("INT_bd", "INT_bd", command.Write));
-                Master m = new Master("127.0.0.1", (ushort)dev.Port);
-                short[] v = null;
-                Assert.True(Dialogs.Until(() => m.ReadHoldingRegisterFlagShort(1, 1, 2049, 1, ref v) && v[0] == 5));
-                m.Dispose();
+                Assert.True(Dialogs.Until(() => Registers(dev.Port, 2049, 1)?[0] == 5));
+            }
+        }
+
+        [Fact]
+        public void A_change_of_device_leaves_Save_All_disabled_until_the_next_read()
+        {
+            using (MainForm f = Form(dev.Port))
+            {
+                Button save = Dialogs.Field<Button>(f, "button_Save_All");
+                Assert.False(save.Enabled);
+                Dialogs.Call(f, "button_Load_All_Click");
+                Assert.True(Dialogs.Until(() => save.Enabled));
+                Assert.Equal(7, Dialogs.Field<NumericUpDown>(f, "textBox_INT_Ad").Value);
+
+                Choose(f, ttype_pribor.tablo_time);
+                Assert.False(save.Enabled);
+                Assert.False(Dialogs.Field<Button>(f, "btn_Write_INT_Ad").Enabled);
+                Assert.NotEqual(7, Dialogs.Field<NumericUpDown>(f, "textBox_INT_Ad").Value);
+                Dialogs.Call(f, "button_Save_All_Click");
+                Assert.Empty(Dialogs.Field<List<MainForm.ReadWriteCommand>>(f, "ReadWriteCommandList"));
+            }
+        }
+
+        [Fact]
+        public void A_key_longer_than_one_request_is_read_and_written_whole()
+        {
+            using (MainForm f = Form(dev.Port, ttype_pribor.E900EL))
+            {
+                Parameter p = Dialogs.Field<Dictionary<string, Parameter>>(f, "parameters")["Massive101_1"];     // 258 регистров с 8464
+                List<MainForm.ReadWriteCommand> list = Dialogs.Field<List<MainForm.ReadWriteCommand>>(f, "ReadWriteCommandList");
+                lock (list)
+                    list.Add(new MainForm.ReadWriteCommand(null, "Massive101_1", command.Read));
+                Assert.True(Dialogs.Until(() => p.ValueShortArray.Length == 258 && p.ValueShortArray[257] == 22));
+                Assert.Equal(11, p.ValueShortArray[0]);
+
+                short[] w = p.ValueShortArray;
+                w[200] = 33;
+                p.ValueShortArray = w;
+                lock (list)
+                    list.Add(new MainForm.ReadWriteCommand(null, "Massive101_1", command.Write));
+                Assert.True(Dialogs.Until(() => Registers(dev.Port, 8664, 1)?[0] == 33));
+                Assert.Equal(new short[] { 11 }, Registers(dev.Port, 8464, 1));
+                Assert.Equal(new short[] { 22 }, Registers(dev.Port, 8721, 1));
             }
         }
 
