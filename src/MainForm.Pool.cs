@@ -25,6 +25,7 @@ namespace Konfigurator
         int pool_progress_shown = -1;
         bool pool_fail = false;         // последний обмен без ответа
         bool pool_lost = false;         // сработал timer_timeout: связи нет
+        volatile bool monitor_tab;      // выбрана вкладка "Монитор": опрос строк монитора вместо замера
         byte pool_error;                // код последней ошибки обмена: 1..4 исключение, 253..255 нет связи
         ushort pool_id = 0;             // номер транзакции Modbus TCP
         byte pool_address;
@@ -51,6 +52,7 @@ namespace Konfigurator
             timer100ms = new System.Timers.Timer(timer100ms_interval);
             timer100ms.Elapsed += timer100ms_Elapsed;
             timer100ms.Start();
+            tabControl_Main.SelectedIndexChanged += (s, e) => monitor_tab = tabControl_Main.SelectedTab == tabPage_Monitor;
             Command = CommandProgress.Stop;
         }
 
@@ -222,7 +224,7 @@ namespace Konfigurator
         #endregion
 
         #region Цикл обмена (поток таймера)
-        /// <summary>Один цикл: очередь команд, затем замер (или монитор). Вызывается с занятым pool_busy.</summary>
+        /// <summary>Один цикл: очередь команд, затем замер (или монитор: режим монитора, вкладка "Монитор"). Вызывается с занятым pool_busy.</summary>
         void Pool_Work()
         {
             try
@@ -236,7 +238,7 @@ namespace Konfigurator
                 PoolCommands();
                 if (Command == CommandProgress.Stop)
                     return;
-                if (Setting.TypePribor == ttype_pribor.indefined || Setting.TypePribor == ttype_pribor.monitor)
+                if (monitor_tab || Setting.TypePribor == ttype_pribor.indefined || Setting.TypePribor == ttype_pribor.monitor)
                 {
                     if (AllMediaMonitors != null && AllMediaMonitors.Count > 0)
                     {

@@ -33,6 +33,7 @@ namespace Konfigurator
         private List<MFunction> Functions = MFunctionSpisok.GetListOfFunction().Values.Where(f => f.Type != mfun.WMI).ToList();
         private List<Formats> FormatList = TypeFormat.GetListOfFormats().Values.ToList();
         private ushort subID;
+        private ttype_pribor? shown;            // тип прибора, чей список в таблице
         private ushort PollId;
         private bool fill;
 
@@ -107,10 +108,14 @@ namespace Konfigurator
 
         #region Список регистров
         /// <summary>
-        /// Задание типа прибора: список из файла, а если его нет - по умолчанию
+        /// Задание типа прибора: список из файла, а если его нет - по умолчанию.
+        /// Список прежнего типа перед этим сохраняется, как при закрытии программы
         /// </summary>
         public void SetTypePribor(ttype_pribor type, ushort _subID)
         {
+            if (shown.HasValue && save_dataGrid)
+                WriteToFile(shown.Value);
+            shown = type;
             subID = _subID;
             fill = true;
             comboBox_Pribor.SelectedItem = comboBox_Pribor.Items.Cast<Pribor>().FirstOrDefault(p => p.Type == type);

@@ -25,10 +25,10 @@ namespace Konfigurator.Tests
         };
         readonly Process device;
         readonly Master master;
+        readonly int port;
 
         public MonitorTests()
         {
-            int port;
             device = DeviceFixture.Start(string.Join("\n", Regs.Select(r => r.Key + " " + r.Value).Concat(new[] { "c0 1" })), out port);
             for (int i = 0; master == null && i < 100; i++)
                 try { master = new Master("127.0.0.1", (ushort)port) { Timeout = 300 }; } catch (Exception) { Thread.Sleep(100); }
@@ -40,6 +40,7 @@ namespace Konfigurator.Tests
             master.Dispose();
             device.Kill();
             File.Delete(Path.Combine(Application.StartupPath, "monitor_SH.xml"));
+            File.Delete(Path.Combine(Application.StartupPath, "monitor_SHK.xml"));
         }
 
         static MediaMonitor Monitor()
@@ -132,6 +133,37 @@ namespace Konfigurator.Tests
                 Assert.Equal("мой", rows[0].Comment);
                 Assert.Equal(4, rows[1].Register);
                 Assert.Equal(266, rows.Last().Register);
+            }
+        }
+
+        [Fact]
+        public void With_a_device_chosen_Start_on_the_Monitor_tab_polls_the_monitor_rows()
+        {
+            using (MainForm f = PoolTests.Form(port, ttype_pribor.SH))
+            {
+                f.Show();
+                Dialogs.Field<TabControl>(f, "tabControl_Main").SelectedTab = Dialogs.Field<TabPage>(f, "tabPage_Monitor");
+                f.StartPool();
+                MediaMonitor m = Dialogs.Field<List<MediaMonitor>>(f, "AllMediaMonitors")[0];
+                Assert.True(Dialogs.Until(() => Shown(m, 4) == "-5"), Shown(m, 4));
+                f.StopPool();
+            }
+        }
+
+        [Fact]
+        public void A_row_removed_under_one_type_stays_removed_after_another_type()
+        {
+            using (MainForm f = PoolTests.Form(port, ttype_pribor.SH))
+            {
+                MediaMonitor m = Dialogs.Field<List<MediaMonitor>>(f, "AllMediaMonitors")[0];
+                Grid(m).ClearSelection();
+                Grid(m).Rows[1].Cells["Register"].Selected = true;
+                Click(m, "button_Remove_Click");                    // без строки регистра 2
+                int rows = Grid(m).Rows.Count;
+                PoolTests.Choose(f, ttype_pribor.SHK);
+                PoolTests.Choose(f, ttype_pribor.SH);
+                Assert.Equal(rows, Grid(m).Rows.Count);
+                Assert.Equal(4, ((MonitorStroka)Grid(m).Rows[1].Tag).Register);
             }
         }
     }

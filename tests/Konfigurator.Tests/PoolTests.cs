@@ -71,7 +71,7 @@ namespace Konfigurator.Tests
         public PoolTests(DeviceFixture dev) { this.dev = dev; }
 
         /// <summary>Главное окно по Ethernet с прибором, выбранным как в программе: Setting.TypePribor, затем InitDevice</summary>
-        static MainForm Form(int port, ttype_pribor type = ttype_pribor.tablo)
+        internal static MainForm Form(int port, ttype_pribor type = ttype_pribor.tablo)
         {
             MainForm f = new MainForm(new string[0]);
             IntPtr h = f.Handle;
@@ -85,7 +85,7 @@ namespace Konfigurator.Tests
             return f;
         }
 
-        static void Choose(MainForm f, ttype_pribor type)
+        internal static void Choose(MainForm f, ttype_pribor type)
         {
             Dialogs.Field<GlobalSetting>(f, "Setting").TypePribor = type;
             typeof(MainForm).GetMethod("InitDevice", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
