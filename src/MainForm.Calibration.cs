@@ -101,8 +101,6 @@ namespace Konfigurator
             {
                 if (c is aclbInputBase)
                     ((aclbInputBase)c).EventClbClick += ClbInput_Click;
-                if (c is aclbOutputBase)
-                    ((aclbOutputBase)c).StepChanged += ClbOutput_StepChanged;
             }
         }
 
@@ -117,19 +115,6 @@ namespace Konfigurator
                 CheckAndAddWriteCommand(c.Name, c.Tag.ToString(), command.Write);
                 CheckAndAddWriteCommand(c.Name, c.TagR, command.Read);
             }
-        }
-
-        // Шаг калибровки выхода пишется в его регистр шага "<ключ>_STEP" (номер CalibrationStep)
-        private void ClbOutput_StepChanged(object sender, StepEventArgs e)
-        {
-            aclbOutputBase c = (aclbOutputBase)sender;
-            string key = c.Tag + "_STEP";
-            Parameter p;
-            if (!TabloParameter(key, out p))
-                return;
-            p.OneUInt01 = (int)e.Step;
-            lock (ReadWriteCommandList)
-                CheckAndAddWriteCommand(c.Name, key, command.Write);
         }
         #endregion
     }

@@ -181,6 +181,30 @@ namespace Konfigurator.Tests
         }
 
         [Fact]
+        public void An_output_calibration_control_writes_its_fields_with_its_own_button()
+        {
+            using (MainForm f = Form(dev.Port, ttype_pribor.SH0201))
+            {
+                f.Show();
+                var controls = Dialogs.Field<Konfigurator.UserControls.DynamicControls>(f, "DynamicControls").AllControl;
+                var c = (Konfigurator.UserControls.aclbOutput)controls["ClbOutput1"];
+                Dialogs.Call(f, "расширенныйToolStripMenuItem_Click");     // вкладка "Калибровка" - в расширенном виде
+                Control tab = c;
+                while (!(tab is TabPage))
+                    tab = tab.Parent;
+                Dialogs.Field<TabControl>(f, "tabControl_Main").SelectedTab = (TabPage)tab;
+                Application.DoEvents();
+                c.Width = 290;                                      // самая узкая строка: кнопка в её пределах
+                Assert.True(c.btn_Write.Right <= c.Width && c.btn_Write.Bottom <= c.Height);
+                c.val = "4; 20";
+                typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c.btn_Write, new object[] { EventArgs.Empty });
+                Parameter p = Dialogs.Field<Dictionary<string, Parameter>>(f, "parameters")["CLB_A1_ALL"];    // 2307, 4 слова
+                short[] words = { 0, 0x4080, 0, 0x41A0 };          // 4.0f и 20.0f, младшее слово первым
+                Assert.True(Dialogs.Until(() => Registers(dev.Port, (ushort)p.Register, 4)?.SequenceEqual(words) == true));
+            }
+        }
+
+        [Fact]
         public void A_device_that_does_not_answer_gives_the_timeout_state()
         {
             TcpListener silent = new TcpListener(IPAddress.Loopback, 0);     // принимает соединение и молчит

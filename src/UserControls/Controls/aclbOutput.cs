@@ -50,11 +50,12 @@ namespace Konfigurator.UserControls
             btn_Step.Click += btn_Step_Click;
             panel.Controls.Add(btn_Step);
             btn_Write.Text = "записать";
-            btn_Write.SetBounds(300, 3, 80, 24);
+            btn_Write.SetBounds(205, 3 + inputs.Length * 24, 90, 24);     // под полями: в пределах строки при любой ширине
+            btn_Write.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 
             ControlClass.PaddingUpdate(this, labelStyle);
             Dock = DockStyle.Top;
-            Height = Math.Max(66, 6 + inputs.Length * 24) + Padding.Vertical;
+            Height = Math.Max(66, 30 + inputs.Length * 24) + Padding.Vertical;
         }
 
         private void btn_Step_Click(object sender, EventArgs e)
