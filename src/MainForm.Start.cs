@@ -234,7 +234,11 @@ namespace Konfigurator
             if (error == null)
                 try
                 {
-                    Process.Start(help_filename);
+                    // под Mono документ сам не открывается: его открывает xdg-open
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                        Process.Start(new ProcessStartInfo("xdg-open", "\"" + help_filename + "\"") { UseShellExecute = false });
+                    else
+                        Process.Start(help_filename);
                 }
                 catch (Exception ex)
                 {

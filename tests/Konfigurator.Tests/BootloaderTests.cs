@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Konfigurator.Tests
 {
-    /// <summary>Кнопка загрузчика: заменитель stubs/Bootloader (собирает .ci/run), линия - пара псевдотерминалов socat</summary>
+    /// <summary>Кнопка загрузчика: заменитель stubs/Bootloader (собирает .ci/run), линия - пара псевдотерминалов socat; справка через xdg-open</summary>
     public class BootloaderTests : IDisposable
     {
         // the settings file beside the program comes back as it was
@@ -59,6 +59,28 @@ namespace Konfigurator.Tests
             finally
             {
                 line.Kill();
+            }
+        }
+
+        [Fact]
+        public void Help_hands_the_help_file_to_xdg_open()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string opener = Path.Combine(dir, "xdg-open"), got = Path.Combine(dir, "got.txt");
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > " + got + "\n");
+            Process.Start("chmod", "+x " + opener).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                using (MainForm f = new MainForm(new string[0]))
+                    Assert.Empty(Dialogs.Run(() => Dialogs.Call(f, "справкаToolStripMenuItem_Click")));
+                Assert.True(Dialogs.Until(() => File.Exists(got) && File.ReadAllText(got).Length > 0));
+                Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Konfigurator.html"), File.ReadAllText(got).Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
             }
         }
 
