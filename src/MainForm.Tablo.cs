@@ -174,9 +174,7 @@ namespace Konfigurator
             Control input = TabloInput(key);
             if (input != null && !input.Focused)    // поле, которое сейчас правят, не перезаписывается
                 ToTablo(input, p);
-            Control btn = FindTablo(c => c is Button && key.Equals(c.Tag));
-            if (btn != null)
-                btn.Enabled = true;
+            EnableTabloButton(key, true);
             if (key == "Ver")                       // группа версии (и кнопка загрузчика) - когда версия прибора прочитана
                 groupBox_Ver.Visible = true;
         }
@@ -193,11 +191,17 @@ namespace Konfigurator
                     case CheckBox ch: ch.Checked = false; break;
                     case NumericUpDown n: n.Value = n.Minimum; break;
                 }
-                Control btn = FindTablo(c => c is Button && key.Equals(c.Tag));
-                if (btn != null)
-                    btn.Enabled = false;    // до чтения нового прибора, как при запуске
+                EnableTabloButton(key, false);      // до чтения нового прибора, как при запуске
             }
             groupBox_Ver.Visible = false;
+        }
+
+        // Кнопка записи ключа на фиксированной вкладке доступна, когда значение прочитано
+        private void EnableTabloButton(string key, bool enabled)
+        {
+            Control btn = FindTablo(c => c is Button && key.Equals(c.Tag));
+            if (btn != null)
+                btn.Enabled = enabled;
         }
         #endregion
 
