@@ -36,7 +36,7 @@ namespace Konfigurator.ComboControls
 				case ContentAlignment.TopCenter:
 				case ContentAlignment.MiddleCenter:
 				case ContentAlignment.BottomCenter:
-					px = (Size.Width - Padding.Horizontal - Image.Width) / 2;
+					px = Padding.Left + (Size.Width - Padding.Horizontal - Image.Width) / 2;
 					break;
 				case ContentAlignment.TopRight:
 				case ContentAlignment.MiddleRight:
@@ -54,7 +54,7 @@ namespace Konfigurator.ComboControls
 				case ContentAlignment.MiddleLeft:
 				case ContentAlignment.MiddleCenter:
 				case ContentAlignment.MiddleRight:
-					py = (Size.Height - Padding.Vertical - Image.Height) / 2;
+					py = Padding.Top + (Size.Height - Padding.Vertical - Image.Height) / 2;
 					break;
 				case ContentAlignment.BottomLeft:
 				case ContentAlignment.BottomCenter:
