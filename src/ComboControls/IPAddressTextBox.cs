@@ -64,7 +64,7 @@ namespace Konfigurator.ComboControls
 				string s = Text;
 				string separator = Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator;
 				s = Convert.ToString(s).Trim().Replace(separator, ".");
-				if (s[s.Length - 1] == '.') s = s + "0";
+				if (s.Length > 0 && s[s.Length - 1] == '.') s = s + "0";
 
 				if (IPAddress.TryParse(s, out address))
 					ipAddress = address;
