@@ -31,6 +31,8 @@ namespace Konfigurator.ComboControls
 			flag |= e.KeyCode == Keys.Decimal && num < 3;
 			flag |= ((int)e.KeyCode >= 48 && (int)e.KeyCode <= 57);
 			flag |= ((int)e.KeyCode >= 96 && (int)e.KeyCode <= 105);
+			flag |= (e.KeyCode >= Keys.A && e.KeyCode <= Keys.F);
+			flag |= (e.KeyCode == Keys.OemSemicolon || e.KeyCode == Keys.OemMinus || e.KeyCode == Keys.Subtract);
 			flag |= (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete);
 			flag |= (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right);
 			flag |= (e.KeyCode == Keys.Home || e.KeyCode == Keys.End);
@@ -40,6 +42,7 @@ namespace Konfigurator.ComboControls
 
 		protected override void OnLeave(EventArgs e)
 		{
+			macAddress = Text;
 			Text = macAddress != null ? macAddress.ToString() : string.Empty;
 			base.OnLeave(e);
 		}

@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using Konfigurator;
+using Konfigurator.ComboControls;
 using Konfigurator.UserControls;
 using Konfigurator.UserControls.Collection;
 using Xunit;
@@ -77,6 +80,34 @@ namespace Konfigurator.Tests
             unit.AddControl("B", "", new aLabel("от 0x100"), 0x0100);
             Assert.False(unit.AllControl.ContainsKey("A"));
             Assert.True(unit.AllControl.ContainsKey("B"));
+        }
+
+        static void Call(Control box, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { e });
+        }
+
+        static bool Typed(Control box, Keys keys)
+        {
+            KeyEventArgs e = new KeyEventArgs(keys);
+            Call(box, "OnKeyDown", e);
+            return !e.SuppressKeyPress;
+        }
+
+        [Fact]
+        public void Address_boxes_take_what_an_address_is_typed_with()
+        {
+            MACAddressTextBox mac = new MACAddressTextBox();
+            Assert.True(Typed(mac, Keys.A));
+            Assert.True(Typed(mac, Keys.OemSemicolon | Keys.Shift));
+            Assert.False(Typed(mac, Keys.G));
+            mac.Text = "F0:01:16:01:23:45";
+            Call(mac, "OnLeave", EventArgs.Empty);
+            Assert.Equal("F0:01:16:01:23:45", mac.Text);
+
+            IPAddressTextBox ip = new IPAddressTextBox();
+            ip.Text = " ";      // Shift+пробел
+            Assert.Null(ip.IPAddress);
         }
 
         [Fact]

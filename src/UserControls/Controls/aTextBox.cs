@@ -54,8 +54,6 @@ namespace Konfigurator.UserControls
                            bool readOnly, ControlPadding padding, InputSize size, ViewMode visible = ViewMode.All)
             : base(new MACAddressTextBox(), tag, sList, labelText, labelDescription, labelStyle, labelVisible, readOnly, padding, size, visible)
         {
-            // введённый адрес остаётся в поле и после выхода из него
-            textBox.TextChanged += (s, e) => ((MACAddressTextBox)textBox).MACAddress = textBox.Text;
         }
 
         public override string val
