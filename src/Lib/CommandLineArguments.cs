@@ -135,7 +135,7 @@ namespace Konfigurator.Lib
 
                 if (arg[0] != '/')
                 {
-                    arguments.Add(arg.ToUpper(), null);
+                    arguments[arg.ToUpper()] = null;
                     continue;
                 }
 
@@ -145,9 +145,9 @@ namespace Konfigurator.Lib
                 string[] argInfo = arg.Split(":".ToCharArray(), 2);
 
 
-                arguments.Add(argInfo[0].ToUpper(),
+                arguments[argInfo[0].ToUpper()] =
                    argInfo.Length > 1 && argInfo[1].Length > 0 ?
-                   argInfo[1] : null);
+                   argInfo[1] : null;
 
             }
 

@@ -55,6 +55,8 @@ namespace Konfigurator.Tests
             Assert.True(args.OptionExists("FLAG"));
             Assert.Equal("", args.GetOptionValue("flag"));
             Assert.False(args.OptionExists("port"));
+            // an option given twice (in any case) keeps the last value
+            Assert.Equal("b", CommandLineArguments.Parse(new[] { "/back:a", "/BACK:b" }).GetOptionValue("back"));
         }
 
         static int Lit(System.Drawing.Bitmap b, int x0, int x1)
