@@ -2,19 +2,12 @@
  * Четырёхразрядный индикатор табло (−999…9999): та же картинка, что у sevseg5, без старшего
  * разряда. sevseg5 рисует пять разрядов на 253×60, отсюда отрезаются левые 50 точек (203×60).
  */
-using System;
 using System.Drawing;
 
 namespace Konfigurator.Lib
 {
     class sevseg : sevseg5
     {
-        public new void CreateGraphics(double value, byte dot_position)
-        {
-            int result = (int)(Math.Abs(value) * Math.Pow(10, dot_position));
-            CreateGraphics_int(value < 0 ? -result : result, dot_position);
-        }
-
         public new void CreateGraphics_int(int intvalue, byte dot_position)
         {
             // Вне диапазона индикатора выводится 0, как в sevseg5; минусу нужен свободный разряд

@@ -200,6 +200,7 @@ namespace Konfigurator.Lib {
 					0, 0, imageFile.Width, imageFile.Height, GraphicsUnit.Pixel, attr);
 
 			}
+			imageFile.Dispose();
 		}
 
 		/// <summary>
@@ -313,6 +314,8 @@ namespace Konfigurator.Lib {
 				_temp = dresult;
 
 			_temp *= Math.Pow(10, dot_position);
+			if (_temp < int.MaxValue)
+				_temp = (double)((decimal)_temp);
 			result = (int)_temp;
 			if (dresult < 0)
 				result = -result;
@@ -376,7 +379,7 @@ namespace Konfigurator.Lib {
 		/// result.
 		/// </summary>
 		private byte Update_Space_Position(byte[] Dig, byte PPosition) {
-			byte Space_Position = 0;
+			byte Space_Position = 5;
 			// Обновляем положение пробела (левая свободная позиция)
 			if ((PPosition < 5) && (PPosition >= 0)) {
 				// если PPosition корректен
