@@ -210,7 +210,7 @@ namespace Konfigurator
                 { "CLB_A1_ALL",     2307,   4,  mfun.R4, register.RW },     //Калибровка 0% и 100% выхода 1
                 { "FREQ_A1_LO",     2311,   2,  mfun.R4, register.RW },     //Нижн.знач.вх.сигнала для выхода 1
                 { "FREQ_A1_HI",     2313,   2,  mfun.R4, register.RW },     //Верх.знач.вх.сигнала для выхода 1
-                { "DiapazonA2",     2315,   1,  mfun.R4, register.RW },     //Диапазон ан.выхода ("1" в комментарии списка, но регистр в блоке выхода 2)
+                { "DiapazonA2",     2315,   1,  mfun.R4, register.RW },     //Диапазон ан.выхода 2
                 { "CLB_A2_ALL",     2316,   4,  mfun.R4, register.RW },     //Калибровка 0% и 100% выхода 2
                 { "FREQ_A2_LO",     2320,   2,  mfun.R4, register.RW },     //Нижн.знач.вх.сигнала для выхода 2
                 { "FREQ_A2_HI",     2322,   2,  mfun.R4, register.RW },     //Верх.знач.вх.сигнала для выхода 2
