@@ -549,6 +549,7 @@ namespace Konfigurator
                     width = newWidth + 4;
                 }
             }
+            g.Dispose();
             senderComboBox.DropDownWidth = width;
         }
         // Функция для заполнения Выпадающего списка  
