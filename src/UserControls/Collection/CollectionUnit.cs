@@ -82,21 +82,21 @@ namespace Konfigurator.UserControls.Collection
             if (aControl.control != null) toolTip1.SetToolTip(aControl.control, aControl.tooltip);
             toolTip1.SetToolTip(aControl.btn_Write, "записать");
 
-            aControl.EventClick += new EventHandler(EventWriteClick);
-            aControl.EventValidated += new EventHandler(EventValidated);
+            aControl.EventClick += new EventHandler(Method_WriteClick);
+            aControl.EventValidated += new EventHandler(Method_Validated);
 
             if (aControl is aComboList) ((aComboList)aControl).EventValueChanged += new EventHandler(Method_ValueChanged);
             if (aControl is aTextBox) ((aTextBox)aControl).EventValueChanged += new EventHandler(Method_ValueChanged);
             if (aControl is aNumeric)
                 if (((aNumeric)aControl).TypeClb == ControlClb.Clb)
-                    ((aNumeric)aControl).EventValueChanged += new EventHandler(EventClbWrite);
+                    ((aNumeric)aControl).EventValueChanged += new EventHandler(Method_ClbWrite);
                 else
                     ((aNumeric)aControl).EventValueChanged += new EventHandler(Method_ValueChanged);
             if (aControl is aRadio) ((aRadio)aControl).EventValueChanged += new EventHandler(Method_ValueChanged);
 
-            if (aControl is aclbInput) ((aclbInput)aControl).EventClbClick += new EventHandler(EventClbClick);
-            if (aControl is aclbInputShort) ((aclbInputShort)aControl).EventClbClick += new EventHandler(EventClbClick);
-            if (aControl is aclbInputLong) ((aclbInputLong)aControl).EventClbClick += new EventHandler(EventClbClick);
+            if (aControl is aclbInput) ((aclbInput)aControl).EventClbClick += new EventHandler(Method_ClbClick);
+            if (aControl is aclbInputShort) ((aclbInputShort)aControl).EventClbClick += new EventHandler(Method_ClbClick);
+            if (aControl is aclbInputLong) ((aclbInputLong)aControl).EventClbClick += new EventHandler(Method_ClbClick);
 
             if (aControl is aclbOutput) ((aclbOutput)aControl).StepChanged += new StepEventHandler(Method_StepChanged);
             if (aControl is aclbOutputSH) ((aclbOutputSH)aControl).StepChanged += new StepEventHandler(Method_StepChanged);
@@ -110,7 +110,8 @@ namespace Konfigurator.UserControls.Collection
             if (aControl.TagR != null && aControl.TagR != "")
             {
                 AddBind(aControl.TagR, AllControl[KeyControl], "valR", dataMember);
-                AllControl[KeyControl].DataBindings["val"].DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+                if (AllControl[KeyControl].DataBindings["val"] != null)
+                    AllControl[KeyControl].DataBindings["val"].DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
             }
 
         }
