@@ -32,6 +32,7 @@ namespace Konfigurator.UserControls.Collection
                 IndexTab.Add("TabRezhim");
                 IndexTab.Add("TabPort");
                 IndexTab.Add("TabNet");
+                IndexTab.Add("TabWiFi");
                 IndexTab.Add("Tab101");
                 IndexTab.Add("Tab104");
                 IndexTab.Add("TabDiscreteOut");
@@ -42,6 +43,7 @@ namespace Konfigurator.UserControls.Collection
                 AddTab("TabRezhim", "Режим", IconIndex.green, "Основные параметры", PanelSheme.TLeftTRightBLeftBRight, ViewMode.All);         // вкладка "Режим"
                 AddTab("TabPort", "RS485", IconIndex.blue, "Параметры интерфейса RS-485", PanelSheme.LeftRight, ViewMode.All);         // вкладка "Порт"
                 AddTab("TabNet", "LAN", IconIndex.blue, "Параметры интерфейса Ethernet", PanelSheme.TLeftTRightBLeftBRight, ViewMode.All);         // вкладка "Ethernet"
+                AddTab("TabWiFi", "Wi-Fi", IconIndex.blue, "Параметры интерфейса Wi-Fi", PanelSheme.TLeftTRightBLeftBRight, ViewMode.All);         // вкладка "Wi-Fi"
                 AddTab("Tab101", "МЭК101", IconIndex.yellow, "Параметры протокола МЭК60870-5-101", PanelSheme.Left70Right30AndBottom, ViewMode.All);         // вкладка "МЭК101"
                 AddTab("Tab104", "МЭК104", IconIndex.yellow, "Параметры протокола МЭК60870-5-104", PanelSheme.Left70Right30AndBottom, ViewMode.All);         // вкладка "МЭК104"
                 AddTab("TabDiscreteOut", "Дис.вых.", IconIndex.orange, "Параметры дискретных выходов", PanelSheme.LeftRight, ViewMode.All);         // вкладка "Параметры дискретных выходов"
@@ -1616,6 +1618,18 @@ namespace Konfigurator.UserControls.Collection
                     (AllControl["IEC104_MaxKadrYes"] as aNumeric).Max = Convert.ToDecimal((AllControl["IEC104_MaxKadrNo"] as aNumeric).val) - 1;
                     (AllControl["IEC104_MaxKadrNo"] as aNumeric).Min = Convert.ToDecimal((AllControl["IEC104_MaxKadrYes"] as aNumeric).val) + 1;
                 }
+                if (AllControl.ContainsKey("IEC1042_t1") && AllControl.ContainsKey("IEC1042_t2") && AllControl.ContainsKey("IEC1042_t3"))
+                {
+                    (AllControl["IEC1042_t1"] as aNumeric).Max = Convert.ToDecimal((AllControl["IEC1042_t3"] as aNumeric).val) - 1;
+                    (AllControl["IEC1042_t2"] as aNumeric).Max = Convert.ToDecimal((AllControl["IEC1042_t1"] as aNumeric).val) - 1;
+                    (AllControl["IEC1042_t1"] as aNumeric).Min = Convert.ToDecimal((AllControl["IEC1042_t2"] as aNumeric).val) + 1;
+                    (AllControl["IEC1042_t3"] as aNumeric).Min = Convert.ToDecimal((AllControl["IEC1042_t1"] as aNumeric).val) + 1;
+                }
+                if (AllControl.ContainsKey("IEC1042_MaxKadrNo") && AllControl.ContainsKey("IEC1042_MaxKadrYes"))
+                {
+                    (AllControl["IEC1042_MaxKadrYes"] as aNumeric).Max = Convert.ToDecimal((AllControl["IEC1042_MaxKadrNo"] as aNumeric).val) - 1;
+                    (AllControl["IEC1042_MaxKadrNo"] as aNumeric).Min = Convert.ToDecimal((AllControl["IEC1042_MaxKadrYes"] as aNumeric).val) + 1;
+                }
 
 
                 if (sender is aComboList && ((sender as aComboList).Name == "Profile101" || (sender is aComboList && (sender as aComboList).Tag.ToString() == "RS_Count")))
@@ -1644,14 +1658,17 @@ namespace Konfigurator.UserControls.Collection
                         }
                     }
 
-                if (sender is aComboList && ((sender as aComboList).Name == "Profile104" || (sender is aComboList && (sender as aComboList).Tag.ToString() == "WiFi_Count" || sender is aComboList && (sender as aComboList).Tag.ToString() == "Net_Count")))
+                if (sender is aComboList && ((sender as aComboList).Name == "Profile104" || (sender is aComboList && (sender as aComboList).Tag.ToString() == "WiFi_Count" || sender is aComboList && (sender as aComboList).Tag.ToString() == "NET_Count")))
                     if (AllControl.ContainsKey("Profile104"))
                     {
                         if ((AllControl["Profile104"] as aComboList).val == -1)
                         {
                             (AllControl["Profile104"] as aComboList).val = 0;
                         }
-                        switch ((AllControl["Profile104"] as aComboList).val)
+                        bool est104 = (AllControl.ContainsKey("NET_Count") && (AllControl["NET_Count"] as aComboList).val != 0) ||
+                            (AllControl.ContainsKey("WiFi_Count") && (AllControl["WiFi_Count"] as aComboList).val != 0);
+
+                        switch (est104 ? (AllControl["Profile104"] as aComboList).val : -1)
                         {
                             case 0:
                                 AllGroup["grMassive2"].Visible = false;
