@@ -74,6 +74,10 @@ namespace Konfigurator.Tests
             Assert.Equal("230.5", d.AllControl["Circuit_I1"].control.Text.Replace(',', '.'));
             Assert.Equal("E123", d.AllControl["Name"].control.Text);
             Assert.Equal("192.168.10.5", d.AllControl["NET_IP"].control.Text);
+
+            // the Wi-Fi settings lie on their own tab
+            d.AddGroupsToPanels(true);
+            Assert.True(d.AllTab["TabWiFi"].Tab.Contains(d.AllControl["WiFi_IP"]));
         }
     }
 }

@@ -31,6 +31,7 @@ namespace Konfigurator.UserControls.Collection
                         IndexTab.Add("TabRezhim");
                         IndexTab.Add("TabPort");
                         IndexTab.Add("TabNet");
+                        IndexTab.Add("TabWiFi");
                         IndexTab.Add("Tab101");
                         IndexTab.Add("Tab104");
                         IndexTab.Add("TabDiscreteOut");
@@ -42,6 +43,7 @@ namespace Konfigurator.UserControls.Collection
                         AddTab("TabRezhim", "Режим", IconIndex.green, "Основные параметры", PanelSheme.TLeftTRightBLeftBRight, ViewMode.All);
                         AddTab("TabPort", "RS485", IconIndex.blue, "Параметры интерфейса RS-485", PanelSheme.LeftRight, ViewMode.All);
                         AddTab("TabNet", "LAN", IconIndex.blue, "Параметры интерфейса Ethernet", PanelSheme.TLeftTRightBLeftBRight, ViewMode.All);
+                        AddTab("TabWiFi", "Wi-Fi", IconIndex.blue, "Параметры интерфейса Wi-Fi", PanelSheme.TLeftTRightBLeftBRight, ViewMode.All);
                         AddTab("Tab101", "МЭК101", IconIndex.yellow, "Параметры протокола МЭК60870-5-101", PanelSheme.Left70Right30AndBottom, ViewMode.All);
                         AddTab("Tab104", "МЭК104", IconIndex.yellow, "Параметры протокола МЭК60870-5-104", PanelSheme.Left70Right30AndBottom, ViewMode.All);
                         AddTab("TabDiscreteOut", "Дис.вых.", IconIndex.orange, "Параметры дискретных выходов", PanelSheme.LeftRight, ViewMode.All);
@@ -1503,6 +1505,20 @@ namespace Konfigurator.UserControls.Collection
                                 (this.AllControl["IEC104_MaxKadrYes"] as aNumeric).Max = Convert.ToDecimal((this.AllControl["IEC104_MaxKadrNo"] as aNumeric).val) - 1;
                                 (this.AllControl["IEC104_MaxKadrNo"] as aNumeric).Min = Convert.ToDecimal((this.AllControl["IEC104_MaxKadrYes"] as aNumeric).val) + 1;
                             }
+
+                            if (AllControl.ContainsKey("IEC1042_t1") && AllControl.ContainsKey("IEC1042_t2") && AllControl.ContainsKey("IEC1042_t3"))
+                            {
+                                (this.AllControl["IEC1042_t1"] as aNumeric).Max = Convert.ToDecimal((this.AllControl["IEC1042_t3"] as aNumeric).val) - 1;
+                                (this.AllControl["IEC1042_t2"] as aNumeric).Max = Convert.ToDecimal((this.AllControl["IEC1042_t1"] as aNumeric).val) - 1;
+                                (this.AllControl["IEC1042_t1"] as aNumeric).Min = Convert.ToDecimal((this.AllControl["IEC1042_t2"] as aNumeric).val) + 1;
+                                (this.AllControl["IEC1042_t3"] as aNumeric).Min = Convert.ToDecimal((this.AllControl["IEC1042_t1"] as aNumeric).val) + 1;
+                            }
+
+                            if (AllControl.ContainsKey("IEC1042_MaxKadrNo") && AllControl.ContainsKey("IEC1042_MaxKadrYes"))
+                            {
+                                (this.AllControl["IEC1042_MaxKadrYes"] as aNumeric).Max = Convert.ToDecimal((this.AllControl["IEC1042_MaxKadrNo"] as aNumeric).val) - 1;
+                                (this.AllControl["IEC1042_MaxKadrNo"] as aNumeric).Min = Convert.ToDecimal((this.AllControl["IEC1042_MaxKadrYes"] as aNumeric).val) + 1;
+                            }
                             if ((sender is aComboList))
                             {
                                 if ((sender as aComboList).Name == "Profile101" || (sender is aComboList && (sender as aComboList).Tag.ToString() == "RS_Count"))
@@ -1543,7 +1559,10 @@ namespace Konfigurator.UserControls.Collection
                                     {
                                         if ((int)(this.AllControl["Profile104"] as aComboList).val == -1) (this.AllControl["Profile104"] as aComboList).val = 0;
 
-                                        switch ((int)(this.AllControl["Profile104"] as aComboList).val)
+                                        bool est104 = (AllControl.ContainsKey("NET_Count") && (this.AllControl["NET_Count"] as aComboList).val != 0) ||
+                                            (AllControl.ContainsKey("WiFi_Count") && (this.AllControl["WiFi_Count"] as aComboList).val != 0);
+
+                                        switch (est104 ? (int)(this.AllControl["Profile104"] as aComboList).val : -1)
                                         {
                                             case 0:
                                                 {
