@@ -533,7 +533,7 @@ namespace Konfigurator.UserControls.Collection
                         //группы
                         IndexGroup.Add("TabCalibration_TopLeft", new List<string>() { "grCalibrationInput" });
                         AddGroup("grCalibrationInput", new ActiveGroup("Калибровка входного сигнала"));
-                        IndexControl.Add("grCalibrationInput", new List<string>() { "ClbInput_primechanie_DC", "ClbInputHI" , "ClbInputMID" , "ClbInputLO" });
+                        IndexControl.Add("grCalibrationInput", new List<string>() { "ClbInput_primechanie", "ClbInputHI" , "ClbInputMID" , "ClbInputLO" });
                         AddControl("ClbInput_primechanie", "", new aLabel("Перед нажатием кнопки убедитесь, что \r\nподан соответствующий сигнал с калибратора!", "", LabelType.Center, ControlPadding.TopBottom, ViewMode.All));
                         
                         AddControl("ClbInputHI", "Float1032", new aclbInput("CLB100", "CLB100read", "Калибровка верхнего значения", ControlPadding.BottomBottom,
