@@ -919,7 +919,7 @@ namespace Konfigurator.UserControls.Collection
                         #region TopLeft
                         IndexControl.Add("grCalibrationInput", new List<string> 
                         { 
-                             "ClbInput_primechanie_DC", "ClbInputHI", "ClbInputMID", "ClbInputLO"                 // CLB
+                             "ClbInput_primechanie", "ClbInputHI", "ClbInputMID", "ClbInputLO"                 // CLB
                         });
 
                         AddControl("ClbInput_primechanie", "", new aLabel(text: "Перед нажатием кнопки убедитесь, что \r\nподан соответствующий сигнал с калибратора!",
