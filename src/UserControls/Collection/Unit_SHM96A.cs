@@ -261,7 +261,7 @@ namespace Konfigurator.UserControls.Collection
                 case ttype_pribor.SHM96AO:
                 case ttype_pribor.SW96E:
                     IndexTab.Add("TabRezhim"); IndexTab.Add("TabPort");
-                    if ((value == ttype_pribor.SHM96_120) || (value == ttype_pribor.SW96E))  { IndexTab.Add("Tab101"); IndexTab.Add("TabIEC104"); IndexTab.Add("TabDiscreteOut"); }; 
+                    if ((value == ttype_pribor.SHM96_120) || (value == ttype_pribor.SW96E))  { IndexTab.Add("Tab101"); IndexTab.Add("Tab104"); IndexTab.Add("TabDiscreteOut"); }; 
                     IndexTab.Add("TabAnalogOut");
                     IndexTab.Add("TabCalibration"); IndexTab.Add("TabJET");
 
