@@ -86,7 +86,7 @@ namespace Konfigurator {
             panel_Discrout1_comment.Location = new System.Drawing.Point(3, 247);
             panel_Discrout1_comment.Name = "panel_Discrout1_comment";
             panel_Discrout1_comment.Padding = new System.Windows.Forms.Padding(0, 0, 0, 3);
-            panel_Discrout1_comment.Size = new System.Drawing.Size(304, MAX_REGISTER_COUNT);
+            panel_Discrout1_comment.Size = new System.Drawing.Size(304, 60);
             panel_Discrout1_comment.TabIndex = 35;
             richTextBox_K1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             richTextBox_K1.Location = new System.Drawing.Point(39, 4);

@@ -432,7 +432,7 @@ namespace Konfigurator
             // rb_dot3
             // 
             rb_dot3.AutoSize = true;
-            rb_dot3.Location = new System.Drawing.Point(MAX_REGISTER_COUNT, 54);
+            rb_dot3.Location = new System.Drawing.Point(60, 54);
             rb_dot3.Name = "rb_dot3";
             rb_dot3.Size = new System.Drawing.Size(14, 13);
             rb_dot3.TabIndex = 3;
@@ -476,7 +476,7 @@ namespace Konfigurator
             // 
             pbTablo_sevseg.Location = new System.Drawing.Point(8, 2);
             pbTablo_sevseg.Name = "pbTablo_sevseg";
-            pbTablo_sevseg.Size = new System.Drawing.Size(203, MAX_REGISTER_COUNT);
+            pbTablo_sevseg.Size = new System.Drawing.Size(203, 60);
             pbTablo_sevseg.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             pbTablo_sevseg.TabIndex = 41;
             pbTablo_sevseg.TabStop = false;
@@ -1322,7 +1322,7 @@ namespace Konfigurator
             panel_Discrout2_comment.Location = new System.Drawing.Point(3, 247);
             panel_Discrout2_comment.Name = "panel_Discrout2_comment";
             panel_Discrout2_comment.Padding = new System.Windows.Forms.Padding(0, 0, 0, 3);
-            panel_Discrout2_comment.Size = new System.Drawing.Size(304, MAX_REGISTER_COUNT);
+            panel_Discrout2_comment.Size = new System.Drawing.Size(304, 60);
             panel_Discrout2_comment.TabIndex = 35;
             // 
             // richTextBox_K2
