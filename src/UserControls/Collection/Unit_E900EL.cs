@@ -1409,7 +1409,7 @@ namespace Konfigurator.UserControls.Collection
 
                             if (sender is aComboList && (sender as aComboList).Tag.ToString() == "NET_MI_Mode")
                             {
-                                if ((int)(sender as aComboList).val == 1)
+                                if ((sender as aComboList).val == 1)
                                 {
                                     ((aTextBoxIP)AllControl["NET_MI_IP"]).Visible = true;
                                     ((aNumeric)AllControl["NET_MI_Port"]).Visible = true;
@@ -1425,7 +1425,7 @@ namespace Konfigurator.UserControls.Collection
 
                             if (sender is aComboList && (sender as aComboList).Tag.ToString() == "NET2_MI_Mode")
                             {
-                                if ((int)(sender as aComboList).val == 1)
+                                if ((sender as aComboList).val == 1)
                                 {
                                     ((aTextBoxIP)AllControl["NET2_MI_IP"]).Visible = true;
                                     ((aNumeric)AllControl["NET2_MI_Port"]).Visible = true;
@@ -1441,7 +1441,7 @@ namespace Konfigurator.UserControls.Collection
 
                             if (sender is aComboList && (sender as aComboList).Tag.ToString() == "WiFi_MI_Mode")
                             {
-                                if ((int)(sender as aComboList).val == 1)
+                                if ((sender as aComboList).val == 1)
                                 {
                                     ((aTextBoxIP)AllControl["WiFi_MI_IP"]).Visible = true;
                                     ((aNumeric)AllControl["WiFi_MI_Port"]).Visible = true;
@@ -1557,12 +1557,12 @@ namespace Konfigurator.UserControls.Collection
                                 {
                                     if (AllControl.ContainsKey("Profile104"))
                                     {
-                                        if ((int)(this.AllControl["Profile104"] as aComboList).val == -1) (this.AllControl["Profile104"] as aComboList).val = 0;
+                                        if ((this.AllControl["Profile104"] as aComboList).val == -1) (this.AllControl["Profile104"] as aComboList).val = 0;
 
                                         bool est104 = (AllControl.ContainsKey("NET_Count") && (this.AllControl["NET_Count"] as aComboList).val != 0) ||
                                             (AllControl.ContainsKey("WiFi_Count") && (this.AllControl["WiFi_Count"] as aComboList).val != 0);
 
-                                        switch (est104 ? (int)(this.AllControl["Profile104"] as aComboList).val : -1)
+                                        switch (est104 ? (this.AllControl["Profile104"] as aComboList).val : -1)
                                         {
                                             case 0:
                                                 {
@@ -1594,22 +1594,22 @@ namespace Konfigurator.UserControls.Collection
 
                                 //Профиль 1 RS485
                                 if ((sender is aComboList) && (sender as aComboList).Name == "INT_Profile1")
-                                    if ((int)(this.AllControl["INT_Profile1"] as aComboList).val > 0
-                                        && (int)(this.AllControl["INT_Profile1"] as aComboList).val == (int)(this.AllControl["INT_Profile2"] as aComboList).val)
+                                    if ((this.AllControl["INT_Profile1"] as aComboList).val > 0
+                                        && (this.AllControl["INT_Profile1"] as aComboList).val == (this.AllControl["INT_Profile2"] as aComboList).val)
                                         (this.AllControl["INT_Profile1"] as aComboList).val = 0;
                                 //Профиль 2 RS485
                                 if ((sender is aComboList) && (sender as aComboList).Name == "INT_Profile2")
-                                    if ((int)(this.AllControl["INT_Profile2"] as aComboList).val > 0
-                                        && (int)(this.AllControl["INT_Profile1"] as aComboList).val == (int)(this.AllControl["INT_Profile2"] as aComboList).val)
+                                    if ((this.AllControl["INT_Profile2"] as aComboList).val > 0
+                                        && (this.AllControl["INT_Profile1"] as aComboList).val == (this.AllControl["INT_Profile2"] as aComboList).val)
                                         (this.AllControl["INT_Profile2"] as aComboList).val = 0;
 
                                 //Профиль 1 Ethernet
                                 if ((sender is aComboList) && (sender as aComboList).Name == "NET_Profile")
                                 {
-                                    if ((int)(this.AllControl["NET_Profile"] as aComboList).val > 0)
+                                    if ((this.AllControl["NET_Profile"] as aComboList).val > 0)
                                     {
-                                        if ((int)(this.AllControl["NET_Profile"] as aComboList).val == (int)(this.AllControl["NET2_Profile"] as aComboList).val ||
-                                            (int)(this.AllControl["NET_Profile"] as aComboList).val == (int)(this.AllControl["WiFi_Profile"] as aComboList).val)
+                                        if ((this.AllControl["NET_Profile"] as aComboList).val == (this.AllControl["NET2_Profile"] as aComboList).val ||
+                                            (this.AllControl["NET_Profile"] as aComboList).val == (this.AllControl["WiFi_Profile"] as aComboList).val)
                                         {
                                             (this.AllControl["NET_Profile"] as aComboList).val = 0;
                                         }
@@ -1618,10 +1618,10 @@ namespace Konfigurator.UserControls.Collection
                                 //Профиль 2 Ethernet
                                 if ((sender is aComboList) && (sender as aComboList).Name == "NET2_Profile")
                                 {
-                                    if ((int)(this.AllControl["NET2_Profile"] as aComboList).val > 0)
+                                    if ((this.AllControl["NET2_Profile"] as aComboList).val > 0)
                                     {
-                                        if ((int)(this.AllControl["NET2_Profile"] as aComboList).val == (int)(this.AllControl["NET_Profile"] as aComboList).val ||
-                                            (int)(this.AllControl["NET2_Profile"] as aComboList).val == (int)(this.AllControl["WiFi_Profile"] as aComboList).val)
+                                        if ((this.AllControl["NET2_Profile"] as aComboList).val == (this.AllControl["NET_Profile"] as aComboList).val ||
+                                            (this.AllControl["NET2_Profile"] as aComboList).val == (this.AllControl["WiFi_Profile"] as aComboList).val)
                                         {
                                             (this.AllControl["NET2_Profile"] as aComboList).val = 0;
                                         }
@@ -1631,10 +1631,10 @@ namespace Konfigurator.UserControls.Collection
                                 //Профиль Wi-Fi
                                 if ((sender is aComboList) && (sender as aComboList).Name == "WiFi_Profile")
                                 {
-                                    if ((int)(this.AllControl["WiFi_Profile"] as aComboList).val > 0)
+                                    if ((this.AllControl["WiFi_Profile"] as aComboList).val > 0)
                                     {
-                                        if ((int)(this.AllControl["WiFi_Profile"] as aComboList).val == (int)(this.AllControl["NET_Profile"] as aComboList).val ||
-                                            (int)(this.AllControl["WiFi_Profile"] as aComboList).val == (int)(this.AllControl["NET2_Profile"] as aComboList).val)
+                                        if ((this.AllControl["WiFi_Profile"] as aComboList).val == (this.AllControl["NET_Profile"] as aComboList).val ||
+                                            (this.AllControl["WiFi_Profile"] as aComboList).val == (this.AllControl["NET2_Profile"] as aComboList).val)
                                         {
                                             (this.AllControl["WiFi_Profile"] as aComboList).val = 0;
                                         }

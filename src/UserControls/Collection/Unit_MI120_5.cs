@@ -808,7 +808,7 @@ namespace Konfigurator.UserControls.Collection
             {
                 AllGroup["grProfile1_SaveParam"].SuspendLayout();
 
-                int intsender = (int)(AllControl["P1_Save"] as aComboList).val;
+                int intsender = (AllControl["P1_Save"] as aComboList).val;
                 switch (intsender)
                 {
                     case 0:     //не сохраняем
@@ -826,7 +826,7 @@ namespace Konfigurator.UserControls.Collection
             {
                 AllGroup["grProfile2_SaveParam"].SuspendLayout();
 
-                int intsender = (int)(AllControl["P2_Save"] as aComboList).val;
+                int intsender = (AllControl["P2_Save"] as aComboList).val;
                 switch (intsender)
                 {
                     case 0:     //не сохраняем
@@ -844,7 +844,7 @@ namespace Konfigurator.UserControls.Collection
             {
                 AllGroup["grProfile3_SaveParam"].SuspendLayout();
 
-                int intsender = (int)(AllControl["P3_Save"] as aComboList).val;
+                int intsender = (AllControl["P3_Save"] as aComboList).val;
                 switch (intsender)
                 {
                     case 0:     //не сохраняем
@@ -862,7 +862,7 @@ namespace Konfigurator.UserControls.Collection
             {
                 AllGroup["grProfile4_SaveParam"].SuspendLayout();
 
-                int intsender = (int)(AllControl["P4_Save"] as aComboList).val;
+                int intsender = (AllControl["P4_Save"] as aComboList).val;
                 switch (intsender)
                 {
                     case 0:     //не сохраняем

@@ -1272,7 +1272,7 @@ namespace Konfigurator.UserControls.Collection
                         if (AllControl.ContainsKey("ClbInputMID"))
                         {
                             (AllControl["ClbInputMID"] as aclbInput).NewprivateEnums = new NewItemClb
-                            {{(Measure == 0) ? Convert.ToDouble(RL).ToString("0.###") : (Lib.MyClass.Convert_to_Scale_Double(50, 0, 100, RL, RH)).ToString("0.###")}};
+                            {{(Measure == 0) ? RL.ToString("0.###") : (Lib.MyClass.Convert_to_Scale_Double(50, 0, 100, RL, RH)).ToString("0.###")}};
                         }
                         if (AllControl.ContainsKey("ClbInputLO"))
                         {
