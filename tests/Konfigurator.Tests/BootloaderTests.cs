@@ -50,8 +50,9 @@ namespace Konfigurator.Tests
 
                     Dialogs.Call(f, "button_startBootloader_Click");
                     Assert.Null(Dialogs.Field<SerialPort>(f, "sp"));      // порт закрыт, пока работает загрузчик
-                    Assert.True(Dialogs.Until(() => File.Exists(Path.Combine(dir, "bootloader-args.txt"))));
-                    Assert.Equal(com + " 19200 2 E", File.ReadAllText(Path.Combine(dir, "bootloader-args.txt")).Trim());
+                    string args = Path.Combine(dir, "bootloader-args.txt");
+                    Assert.True(Dialogs.Until(() => File.Exists(args) && File.ReadAllText(args).EndsWith("\n")));    // строка дописана целиком
+                    Assert.Equal(com + " 19200 2 E", File.ReadAllText(args).Trim());
                     Assert.True(Dialogs.Until(() => Dialogs.Field<CommandProgress>(f, "Command") == CommandProgress.Pool));   // опрос возобновлён
                     f.StopPool();
                 }
