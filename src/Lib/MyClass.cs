@@ -84,7 +84,7 @@ namespace Konfigurator.Lib
         {
             Byte[] temp = new Byte[MaxQuantity * 2];
             ushort[] Data = new ushort[MaxQuantity];
-            temp = (Encoding.GetEncoding(1251)).GetBytes(stroka);
+            (Encoding.GetEncoding(1251)).GetBytes(stroka, 0, Math.Min(stroka.Length, MaxQuantity * 2), temp, 0);
             for (int i = 0; i < MaxQuantity; i++)
             {
                 Data[i] = temp[i * 2];
@@ -99,9 +99,9 @@ namespace Konfigurator.Lib
             Byte[] temp = new Byte[MaxQuantity * 2];
             ushort[] Data = new ushort[MaxQuantity];
 
-            (Encoding.GetEncoding(1251)).GetBytes(stroka, 0, MaxQuantity * 2 - 1, temp, 0);
+            (Encoding.GetEncoding(1251)).GetBytes(stroka, 0, Math.Min(stroka.Length, MaxQuantity * 2 - 1), temp, 0);
 
-            temp[MaxQuantity - 1] = 0;
+            temp[MaxQuantity * 2 - 1] = 0;
 
             for (int i = 0; i < MaxQuantity; i++)
             {
@@ -174,7 +174,7 @@ namespace Konfigurator.Lib
         /// <returns></returns>
         public static string Match_FloatString(string temp)
         {
-            string DecimalSeparator = System.Threading.Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator;
+            string DecimalSeparator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             string source =
                 Convert.ToString(temp).Trim().
                     Replace(".", (DecimalSeparator)).
@@ -206,7 +206,7 @@ namespace Konfigurator.Lib
         /// <returns></returns>
         public static string MatchesFloatString(string temp)
         {
-            string DecimalSeparator = System.Threading.Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator;
+            string DecimalSeparator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             string source =
                 Convert.ToString(temp).Trim().
                     Replace(".", (DecimalSeparator)).
@@ -256,7 +256,7 @@ namespace Konfigurator.Lib
         /// <returns></returns>
         public static List<double> MatchesDoubleList(string temp)
         {
-            string DecimalSeparator = System.Threading.Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator;
+            string DecimalSeparator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             string source =
                 Convert.ToString(temp).Trim().
                     Replace(".", (DecimalSeparator)).
@@ -311,7 +311,7 @@ namespace Konfigurator.Lib
                   double min, double max)
         {
             double d;
-            string DecimalSeparator = System.Threading.Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator;
+            string DecimalSeparator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             string source =
                 Convert.ToString(temp).Trim().
                     Replace(".", (DecimalSeparator)).
@@ -358,7 +358,7 @@ namespace Konfigurator.Lib
                   float min, float max, bool CheckLimit)
         {
             float d;
-            string DecimalSeparator = System.Threading.Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator;
+            string DecimalSeparator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             string source =
                 Convert.ToString(temp).Trim().
                     Replace(".", (DecimalSeparator)).
@@ -442,7 +442,7 @@ namespace Konfigurator.Lib
         /// <returns></returns>
         public static int Match_FloatString_ToDecimalInt(string temp)
         {
-            string DecimalSeparator = "";
+            string DecimalSeparator = ".";
             string source =
                 Convert.ToString(temp).Trim().
                     Replace(".", (DecimalSeparator)).
@@ -452,7 +452,7 @@ namespace Konfigurator.Lib
 
             string returnval;
             string match = source;
-            reg = new Regex(@"^[-+]?\d+$");
+            reg = new Regex(@"^[-+]?\d+(?=(\.\d*)?$)");
             digReg = reg.Match(match);
             returnval = "0";
             if (digReg.Success)
@@ -577,7 +577,7 @@ namespace Konfigurator.Lib
             }
             else
             {
-                tempf = original;
+                tempf = Math.Floor(original);
             }
             if (flag == 1)
             {

@@ -1,6 +1,6 @@
 /*
  * Turns a number into a five-cell seven-segment picture. CreateGraphics scales a double by ten to
- * the dot position and truncates it, while CreateGraphics_int uses the integer as given. Both then
+ * the dot position and truncates it, while CreateGraphics_int uses the integer unscaled. Both then
  * split the magnitude into Digits, find the lowest cell to blank with Update_Space_Position, fill
  * Value_Buffer with symbol codes and a minus sign, and draw each code's bitmap resource into myBMP
  * through AddImage. Digits, Space_Position, Value_Buffer and G carry state between these steps, so
@@ -252,8 +252,8 @@ namespace Konfigurator.Lib {
 		}
 
 		/// <summary>
-		/// Same rendering, but the integer is neither scaled nor clamped to ±19999. A magnitude
-		/// above 99999 gives a top digit over 9, which lies outside Digits_Table.
+		/// Same rendering, but the integer is not scaled. As in double2int, values beyond ±19999
+		/// are shown as 0, which keeps the top digit inside Digits_Table.
 		/// </summary>
 		public void CreateGraphics_int(int intvalue, byte dot_position) {
 			myBMP = new Bitmap(Convert.ToInt16(Panel_Size_X), Convert.ToInt16(Panel_Size_Y));
@@ -261,6 +261,8 @@ namespace Konfigurator.Lib {
 			G.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.Default; //Сглаживание графики
 
 			// Подготавливаем буфер значения
+			if (intvalue > 19999 || intvalue < -19999)
+				intvalue = 0;
 			Convert_to_BCD(intvalue);                                 // Разбиваем параметр на [числа для индикаторов]
 			Space_Position = Update_Space_Position(Digits, dot_position);    // Обновляем позицию пробела (для отображения минуса)
 			Update_Value_Buffer(intvalue);                           // Формируем буфер отрисовки

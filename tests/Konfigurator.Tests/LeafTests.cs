@@ -81,6 +81,46 @@ namespace Konfigurator.Tests
             seg.CreateGraphics_int(1234, 0);
             Assert.True(withDot > Lit(seg.myBMP, 158, 200));
             Assert.Equal(other, Lit(seg.myBMP, 108, 158));
+            // beyond ±19999 the indicator shows 0, as CreateGraphics does
+            seg.CreateGraphics_int(123456, 0);
+            Assert.Equal(new byte[] { 0, 0, 0, 0, 0 }, seg.Digits);
+        }
+
+        [Fact]
+        public void MyClass_packs_text_into_register_words()
+        {
+            // 1251 bytes, low byte first; a short text leaves zero words, a long one is cut
+            Assert.Equal(new ushort[] { 0x4241, 0x0043, 0, 0 }, Lib.MyClass.StringToUShort("ABC", 4));
+            Assert.Equal(new ushort[] { 0x4241 }, Lib.MyClass.StringToUShort("ABCD", 1));
+            // the 00 form keeps the last byte for the terminating zero
+            Assert.Equal(new ushort[] { 0x4241, 0x0043 }, Lib.MyClass.StringToUShort00("ABCDEF", 2));
+            Assert.Equal(new ushort[] { 0x0041, 0 }, Lib.MyClass.StringToUShort00("A", 2));
+        }
+
+        [Fact]
+        public void MyClass_reads_and_rounds_numbers()
+        {
+            Assert.Equal(12, Lib.MyClass.Match_FloatString_ToDecimalInt("12.5"));
+            Assert.Equal(-7, Lib.MyClass.Match_FloatString_ToDecimalInt("-7,25"));
+            Assert.Equal(0, Lib.MyClass.Match_FloatString_ToDecimalInt("1x"));
+            Assert.Equal(2.0, Lib.MyClass.Ceil_Double(2.3));
+            Assert.Equal(3.0, Lib.MyClass.Ceil_Double(2.5));
+            Assert.Equal(-2.0, Lib.MyClass.Ceil_Double(-2.3));
+            // the number format's separator counts, not the UI language's
+            CultureInfo ui = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(1.5, Convert.ToDouble(Lib.MyClass.Match_FloatString("1.5")));
+                Assert.Equal(new List<double> { 1.5, 2.5 }, Lib.MyClass.MatchesDoubleList("1.5; 2,5"));
+                Assert.Equal("10", Lib.MyClass.Match_FloatString_strong("20,5", 0.0, 10.0));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+                Thread.CurrentThread.CurrentUICulture = ui;
+            }
         }
 
         [Fact]
